@@ -1,0 +1,78 @@
+using System;
+using Boo.Lang;
+using UnityScript.Lang;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+[Serializable]
+public class Chat_System : MonoBehaviour
+{
+	public InputField input;
+
+	public Text input_text;
+
+	public Image input_image;
+
+	public string text;
+
+	public int chat_bubble_shows;
+
+	public float bubble_show_time;
+
+	public int red_text;
+
+	public Text chat_text;
+
+	public RawImage chat_bubble;
+
+	public GameObject toon_description;
+
+	public GameObject toon_book_pages;
+
+	public Chat_System()
+	{
+		bubble_show_time = 5f;
+	}
+
+	public void Start()
+	{
+		input.enabled = false;
+		input_image.enabled = false;
+		chat_text.enabled = false;
+		chat_bubble.enabled = false;
+	}
+
+	public void OnValueChange(string x)
+	{
+		// Caps the input at 63 characters by writing the shortened text back into the field. The
+		// word check below still runs on the full, uncut string.
+		if (x.Length > 63)
+		{
+			text = x.Substring(0, 63);
+			input.text = text;
+		}
+		int num = 0;
+		// The string is split on single spaces only, so a long run of text with no spaces counts
+		// as one word.
+		string[] array = x.Split(" "[0]);
+		string[] array2 = array;
+		foreach (string word in array2)
+		{
+			// Any word longer than 21 characters sets red_text to 1. It is reset to 0 on every
+			// change once no such word remains.
+			if (word.Length > 21)
+			{
+				num = 1;
+			}
+		}
+		if (num == 1)
+		{
+			red_text = 1;
+		}
+		else
+		{
+			red_text = 0;
+		}
+	}
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+using System;
+using UnityScript.Lang;
+
+/// <summary>
+/// Looks up the book's page container and background texture when the scene starts.
+/// </summary>
+[System.Serializable]
+public class exit : UnityEngine.MonoBehaviour
+{
+	private GameObject tb;
+
+	private GUITexture texture;
+	
+	public GameObject cog_gallery;
+	public GameObject flunky_stats;
+	public GameObject bottom_feeder_stats;
+	public GameObject short_change_stats;
+	public GameObject cold_caller_stats;
+	public Text chat_text;
+	public RawImage chat_bubble;
+	public GameObject gencam;
+	public GameObject guicam;
+	public GameObject nonguicam;
+	public GameObject flunky;
+	public GameObject exit_sphere;
+	public GameObject gag_page;
+	public GameObject def_page;
+	public GameObject car_page;
+	public GameObject opt_page;
+	public GameObject sta_page;
+	
+	public virtual void  Start()
+	{
+		// Find returns null if "Pages" is inactive or absent at Start.
+		tb = GameObject.Find("Pages");
+		// Throws if "Toon Book" is not found, since GetComponent is called on the result directly.
+		texture = (GUITexture)GameObject.Find("Toon Book").GetComponent(typeof(GUITexture));
+	}
+	
+	public virtual void  Update()
+	{}
+	
+}

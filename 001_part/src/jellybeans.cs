@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class jellybeans : MonoBehaviour
+{
+	private score setf;
+
+	/// <summary>
+	/// Copies the static score.Jellybeans value into PlayerPrefs; the component fetched here is not
+	/// used for that value.
+	/// </summary>
+	public void Hi()
+	{
+		setf = GameObject.Find("Toon_prototype_1").GetComponent(typeof(score)) as score;
+		PlayerPrefs.SetInt("Jellybeans", score.Jellybeans);
+	}
+}
