@@ -6,6 +6,39 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 	public virtual IEnumerator fight_is_finish()
 	{
         yield return null;
+		// The last cog is counted like the others in OnMouseOver; the 1 saves and posts the
+		// per-cog counts.
+		defitoon("cog1");
+		nb_cog_battus++;
+		PlayerPrefs.SetInt("Nombre de Cogs battus", nb_cog_battus);
+		StartCoroutine(cog_defeated(GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_serial_number, 1));
+		Destroy(GameObject.FindWithTag("Active Cog"));
+		PlayerPrefs.SetInt("Cog_InFight", 0);
+		// No cog is left to fight, and the toon waits on the result screen until
+		// result_screen_end.
+		PlayerPrefs.SetInt("Combat", 0);
+		PlayerPrefs.SetInt("peut bouger", 0);
+		PlayerPrefs.SetInt("ThrowXP", PlayerPrefs.GetInt("ThrowXP") + exp_throw);
+		PlayerPrefs.SetInt("SquirtXP", PlayerPrefs.GetInt("SquirtXP") + exp_squirt);
+		StartCoroutine(form_gags(PlayerPrefs.GetInt("ThrowXP"), PlayerPrefs.GetInt("SquirtXP")));
+		cam_fight.SetActive(false);
+		cam_result.SetActive(true);
+		result_screen.SetActive(true);
+		StartCoroutine(result_screen_gags());
+	}
+
+	/// <summary>
+	/// Closes the result screen after a pause; both result sequences start it.
+	/// </summary>
+	public virtual IEnumerator result_screen_end()
+	{
+		yield return new WaitForSeconds(3f);
+		result_screen.SetActive(false);
+		cam_result.SetActive(false);
+		cam_principale.SetActive(true);
+		PlayerPrefs.SetInt("Combat", 0);
+		PlayerPrefs.SetInt("peut bouger", 1);
+		GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().fight_position_set = 0;
 	}
 
 	public virtual IEnumerator cog_defeated(int serial, int fight_finish)

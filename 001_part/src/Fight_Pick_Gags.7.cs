@@ -5,7 +5,6 @@ using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
 
-[Serializable]
 public partial class Fight_Pick_Gags : MonoBehaviour
 {
     public virtual void Main()

@@ -1,10 +1,9 @@
 using UnityEngine;
 using System.Collections;
 
-[System.Serializable]
 public partial class Fight_Pick_Gags : MonoBehaviour {
 	
-	IEnumerator result_screen() {
+	IEnumerator result_screen_xp() {
 		
 		// The loop bound is inclusive, so the counter runs from +0 up to the full gain. A gain of
 		// 3 shows +0, +1, +2 and +3, 0.2 s apart. A gain of zero still shows +0, and a negative

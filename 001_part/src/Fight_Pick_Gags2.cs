@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 
-[Serializable]
 public partial class Fight_Pick_Gags : MonoBehaviour
 {
     public virtual void Update()
