@@ -55,7 +55,12 @@ namespace Host
 					New(words);
 					break;
 				case "set":
-					Set(Object(Arg(1)), Arg(2), Arg(3), words.Count > 4 ? words[4] : null);
+					int at = 1;
+					foreach (string name in Names(words, ref at))
+						Set(Object(name), Arg(at), Arg(at + 1), words.Count > at + 2 ? words[at + 2] : null);
+					break;
+				case "seed":
+					UnityEngine.Random.InitState(int.Parse(Arg(1)));
 					break;
 				case "run":
 					EngineLoop.Run(Number(Arg(1)));
@@ -137,13 +142,10 @@ namespace Host
 		private static void New(List<string> words)
 		{
 			int i = 1;
-			var names = new List<string> { words[i].TrimEnd(',') };
-			while (words[i].EndsWith(",") && i + 1 < words.Count)
-				names.Add(words[++i].TrimEnd(','));
-			foreach (string name in names)
+			foreach (string name in Names(words, ref i))
 			{
 				GameObject g = EngineLoop.Objects.LastOrDefault(o => o.name == name && o.inScene) ?? new GameObject(name);
-				foreach (string word in words.Skip(i + 1))
+				foreach (string word in words.Skip(i))
 				{
 					if (word.StartsWith("tag="))
 						g.tag = word.Substring(4);
@@ -157,6 +159,16 @@ namespace Host
 						g.AddComponent(Type(word));
 				}
 			}
+		}
+
+		/// <summary>"A, B, C" from words[i] on: the names, with i moved past them.</summary>
+		private static List<string> Names(List<string> words, ref int i)
+		{
+			var names = new List<string> { words[i].TrimEnd(',') };
+			while (words[i].EndsWith(",") && i + 1 < words.Count)
+				names.Add(words[++i].TrimEnd(','));
+			i++;
+			return names;
 		}
 
 		/// <summary>set OBJ Type.field VALUE [Type]: what the scene's inspector would hold.</summary>

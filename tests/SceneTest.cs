@@ -36,6 +36,9 @@ public abstract class SceneTest : IDisposable
 			Commands.Execute(line, TextWriter.Null);
 	}
 
+	/// <summary>A scene file beside the host, such as street.txt.</summary>
+	protected static void RunFile(string name) => Run(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, name)));
+
 	protected static GameObject Obj(string name) => Commands.Object(name);
 
 	protected static T Get<T>(string name) where T : Component => Obj(name).GetComponent<T>();
