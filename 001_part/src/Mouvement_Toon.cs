@@ -253,6 +253,15 @@ public class Mouvement_Toon : MonoBehaviour
             int cogsInFight = PlayerPrefs.GetInt("Cog_InFight");
             // Each layout is rebuilt from the Toon's current position whenever the count grows, so
             // earlier Cogs are moved again.
+            if (cogsInFight == 1)
+            {
+                // The first Cog starts the fight; the other scripts find it as "Active Cog".
+                col.gameObject.tag = "Active Cog";
+                PlayerPrefs.SetInt("Combat", 1);
+                fight_position_set = 1;
+                music.SetActive(true);
+            }
+            else
             if (cogsInFight == 2)
             {
                 // Two Cogs sit 50 apart in z, angled ±10° toward the Toon.
