@@ -10,7 +10,7 @@ public class jellybeans : MonoBehaviour
 	/// </summary>
 	public void Hi()
 	{
-		setf = GameObject.Find("Toon_prototype_1").GetComponent(typeof(score)) as score;
+		setf = GameObject.Find("Toon_Prototype_1").GetComponent(typeof(score)) as score;
 		PlayerPrefs.SetInt("Jellybeans", score.Jellybeans);
 	}
 }
