@@ -57,6 +57,10 @@ public class First_login_pseudo : MonoBehaviour
 		// This flag starts at 1 while the flags around it start at 0.
 		PlayerPrefs.SetInt("Declenche_Mine_CB", 1);
 		PlayerPrefs.SetString("Défi1_PNJ_tosee", string.Empty);
+		// The NPC errand's progress and objective start apart, as its dialogue leaves them once
+		// done, so that the first click on the NPC does not jump to the trophy's return.
+		PlayerPrefs.SetInt("PNJ Défi1 Progression", -1);
+		PlayerPrefs.SetInt("PNJ Défi1 Objectif", 0);
 		PlayerPrefs.SetInt("Flunky lvl1", 0);
 		PlayerPrefs.SetInt("Flunky lvl2", 0);
 		PlayerPrefs.SetInt("Flunky lvl3", 0);

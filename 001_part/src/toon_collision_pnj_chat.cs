@@ -88,10 +88,11 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
                 // same waiting line.
                 dialogue_nb = 5;
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "My trophy... Will-I\n" + "see it again?";
-                // Arm the quest with objective 1 and progression 0. The step-7 jump above fires
-                // once progression reaches 1.
+                // Arm the quest with objective 1 and progression 0: the trophy drops from a
+                // Lawbot, the family the cogs carry. The step-7 jump above fires once progression
+                // reaches 1.
                 UnityEngine.PlayerPrefs.SetInt("Phase PNJ Défi1", 2);
-                UnityEngine.PlayerPrefs.SetString("PNJ Défi1 Type", "Loibot");
+                UnityEngine.PlayerPrefs.SetString("PNJ Défi1 Type", "Lawbot");
                 UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Nombre", 0);
                 UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Level", 0);
                 UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Progression", 0);
@@ -116,12 +117,12 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
             else if (n == 10)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "3 laffs points boost\n" + "for your great help!";
-                // Raise maximum laff by 3 and refill current laff to the new maximum. For example,
-                // 15 becomes 18 for both.
+                // Raise maximum laff by 3 and refill current laff to the new maximum, in the laff
+                // keys the game reads. For example, 15 becomes 18 for both.
                 int boost = 3;
-                boost += UnityEngine.PlayerPrefs.GetInt("Maximum Laff");
-                UnityEngine.PlayerPrefs.SetInt("Maximum Laff", boost);
-                UnityEngine.PlayerPrefs.SetInt("Current Laff", boost);
+                boost += UnityEngine.PlayerPrefs.GetInt("Maximum Laff2");
+                UnityEngine.PlayerPrefs.SetInt("Maximum Laff2", boost);
+                UnityEngine.PlayerPrefs.SetInt("Current Laff2", boost);
             }
             else if (n == 11)
             {
