@@ -19,8 +19,17 @@ public class cog_bldg_mine_collide : MonoBehaviour
 
 	}
 	
+	/// <summary>
+	/// A tile counts the first time it is stepped on: a mine turns red and sets off the cogs.
+	/// </summary>
 	public IEnumerator OnCollisionEnter(Collision col){
-
+		if(!check_array(arr_visite, col.gameObject.name)){
+			arr_visite.Add(col.gameObject.name);
+			if(col.gameObject.tag == "Mine"){
+				col.gameObject.GetComponent<Renderer>().material = mine_red;
+				PlayerPrefs.SetInt("Declenche_Mine_CB",1);
+			}
+		}
 		yield break;
 	}
 	
