@@ -266,10 +266,11 @@ namespace Host
 					Renderer r => r.material.name + On(r.enabled),
 					Animation a => a.playing ?? "stopped",
 					Rigidbody r => "velocity " + r.velocity + " turn " + r.angularVelocity,
+					RectTransform r => "size " + r.sizeDelta,
 					Behaviour b => On(b.enabled).Trim(),
 					_ => null,
 				};
-				if (c is not Transform && state != null)
+				if (c != g.transform && state != null)
 					text.Append(" | " + c.GetType().Name + " " + state);
 			}
 			return text.ToString().Replace("\n", "\\n");

@@ -5,7 +5,7 @@ using System;
 using UnityScript.Lang;
 
 /// <summary>
-/// Looks up the book's page container and background texture when the scene starts.
+/// The book's exit button: closes the book, leaving its views as the gag page finds them.
 /// </summary>
 [System.Serializable]
 public class exit : UnityEngine.MonoBehaviour
@@ -38,6 +38,24 @@ public class exit : UnityEngine.MonoBehaviour
 		tb = GameObject.Find("Pages");
 		// Throws if "Toon Book" is not found, since GetComponent is called on the result directly.
 		texture = (GUITexture)GameObject.Find("Toon Book").GetComponent(typeof(GUITexture));
+	}
+	
+	public virtual void  OnMouseDown()
+	{
+		tb.SetActive(false);
+		texture.enabled = true;
+		gameObject.SetActive(false);
+		// A stat view left open goes back to the gallery and the general camera, as the gag page
+		// would leave it.
+		guicam.SetActive(false);
+		nonguicam.SetActive(false);
+		gencam.SetActive(true);
+		flunky.SetActive(false);
+		cog_gallery.SetActive(true);
+		flunky_stats.SetActive(false);
+		bottom_feeder_stats.SetActive(false);
+		short_change_stats.SetActive(false);
+		cold_caller_stats.SetActive(false);
 	}
 	
 	public virtual void  Update()
