@@ -75,4 +75,45 @@ public class Chat_System : MonoBehaviour
 			red_text = 0;
 		}
 	}
+
+	/// <summary>
+	/// Return opens the input; Return again with text shows it in the bubble.
+	/// </summary>
+	public void Update()
+	{
+		if (Input.GetKeyDown(KeyCode.Return))
+		{
+			if (!input.enabled)
+			{
+				input.enabled = true;
+				input_image.enabled = true;
+			}
+			else if (input.text != string.Empty)
+			{
+				chat_text.text = input.text;
+				input.text = string.Empty;
+				input.enabled = false;
+				input_image.enabled = false;
+				chat_text.enabled = true;
+				chat_bubble.enabled = true;
+				StartCoroutine(show_bubble());
+			}
+		}
+		input_text.color = red_text == 1 ? Color.red : Color.black;
+	}
+
+	/// <summary>
+	/// The bubble hides once the last message shown has had its bubble_show_time seconds.
+	/// </summary>
+	public System.Collections.IEnumerator show_bubble()
+	{
+		chat_bubble_shows++;
+		yield return new WaitForSeconds(bubble_show_time);
+		chat_bubble_shows--;
+		if (chat_bubble_shows == 0)
+		{
+			chat_text.enabled = false;
+			chat_bubble.enabled = false;
+		}
+	}
 }

@@ -157,6 +157,7 @@ namespace UnityEngine
 		}
 
 		public static Color red => new Color(1, 0, 0);
+		public static Color black => new Color(0, 0, 0);
 		public static Color white => new Color(1, 1, 1);
 
 		public override string ToString() => $"RGBA({r:0.###}, {g:0.###}, {b:0.###}, {a:0.###})";
