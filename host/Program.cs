@@ -155,7 +155,7 @@ namespace Host
 						g.SetActive(false);
 					else if (word == "prefab")
 						g.prefab = true;
-					else
+					else if (!g.Components.Any(Type(word).IsInstanceOfType))
 						g.AddComponent(Type(word));
 				}
 			}

@@ -183,6 +183,19 @@ public class Mouvement_Toon : MonoBehaviour
 
     public virtual System.Collections.IEnumerator OnCollisionEnter(Collision col)
     {
+        // An officer of the Toon HQ whose generator is enabled offers its four challenges; the
+        // Toon is held and the officers are silent until the screen is cancelled.
+        defitoon_generator_TTC officer = col.gameObject.GetComponent<defitoon_generator_TTC>();
+        if (officer && officer.enabled)
+        {
+            PlayerPrefs.SetInt("Officier", int.Parse(col.gameObject.name.Replace("Toon_HQ_Officer_", "")));
+            Defi_screen.SetActive(true);
+            officer.defi_instantiation();
+            PlayerPrefs.SetInt("peut bouger", 0);
+            for (int i = 1; i <= 4; i++)
+                GameObject.Find("Toon_HQ_Officer_" + i).GetComponent<defitoon_generator_TTC>().enabled = false;
+        }
+
         // Only a moving Toon touching a Decor object while the gate is 0 starts this cooldown.
         if (col.gameObject.tag == "Decor" && chance_ofcoginc <= 0 && anim.GetFloat("Speed") != 0)
         {

@@ -33,6 +33,9 @@ public class choose_defi : MonoBehaviour
 	}
 	
 	public virtual void  OnMouseDown (){
+		// The screen opens again for whichever officer the toon touches, so the officer is read
+		// again at each choice rather than only when the screen first showed.
+		Start();
 		// A challenge is accepted only while the saved goal is 0, so a running challenge cannot be
 		// replaced from this screen; every branch below overwrites that goal, which closes this
 		// gate until something resets it.
