@@ -180,4 +180,48 @@ public class FightTests : SceneTest
 		button.defitoon("cog1");
 		Assert.Equal(2, PlayerPrefs.GetInt("Progression Défi1"));
 	}
+
+	/// <summary>A street with only the spawner, whose four prefabs are one cog.</summary>
+	private static Cog_Instantiate_TTC Spawner()
+	{
+		Run(@"scene TTC_Street_DD
+			new Toon_Prototype_1
+			new Cog CogHP tag=Cog prefab
+			new ""Cog Description"" text_3d_Cog_TTC TextMesh parent=Cog
+			new Spawner Cog_Instantiate_TTC
+			set Spawner Cog_Instantiate_TTC.Flunky Cog
+			set Spawner Cog_Instantiate_TTC.Bottom_Feeder Cog
+			set Spawner Cog_Instantiate_TTC.Short_Change Cog
+			set Spawner Cog_Instantiate_TTC.Cold_Caller Cog");
+		return Get<Cog_Instantiate_TTC>("Spawner");
+	}
+
+	[Fact]
+	public void A_cog_of_level_one_to_three_spawns_with_its_label_and_stats_every_five_to_nine_seconds()
+	{
+		Cog_Instantiate_TTC spawner = Spawner();
+		Run("run 0.2");
+		GameObject cog = spawner.cog_array.Single();
+		text_3d_Cog_TTC description = cog.transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>();
+		CogHP stats = cog.GetComponent<CogHP>();
+		Assert.InRange(description.cog_level, 1, 3);
+		Assert.Equal(new[] { 12f, 26f, 46f }[description.cog_level - 1], description.hp);
+		Assert.Equal(description.cog_type * 100 + description.cog_level, description.cog_serial_number);
+		Assert.Equal($"{description.cog_name}\n{description.cog_family}\nLevel {description.cog_level}", description.GetComponent<TextMesh>().text);
+		Assert.Equal((description.hp, description.hp, description.cog_name, description.cog_family, description.cog_level),
+			(stats.cog_hp, stats.cog_hp_base, stats.cog_name, stats.cog_type, stats.cog_level));
+
+		Run("run 5.2");
+		Assert.Single(spawner.cog_array);
+		Run("run 4.2");
+		Assert.Equal(2, spawner.cog_array.Count);
+	}
+
+	[Fact]
+	public void A_spawner_makes_ten_cogs_at_most()
+	{
+		Cog_Instantiate_TTC spawner = Spawner();
+		Run("run 150");
+		Assert.Equal(10, spawner.cog_array.Count);
+	}
 }

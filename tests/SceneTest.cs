@@ -39,8 +39,8 @@ public abstract class SceneTest : IDisposable
 	/// <summary>A scene file beside the host, such as street.txt.</summary>
 	protected static void RunFile(string name) => Run(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, name)));
 
-	/// <summary>The playground with the toon book (book.txt), started.</summary>
-	protected static void Book() => Run("scene TTC_Playground\n" + File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "book.txt")) + "\nrun 0.02");
+	/// <summary>A scene with the toon book (book.txt), started.</summary>
+	protected static void Book(string scene = "TTC_Playground") => Run($"scene {scene}\n" + File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "book.txt")) + "\nrun 0.02");
 
 	protected static GameObject Obj(string name) => Commands.Object(name);
 
