@@ -88,6 +88,8 @@ namespace Host
 					EngineLoop.Frame(() => EngineLoop.Send(target, Arg(2), words.Skip(3).Cast<object>().ToArray()));
 					break;
 				case "show":
+					if (words.Count == 1)
+						output.WriteLine($"screen {Screen.width}x{Screen.height}{(Screen.fullScreen ? " fullscreen" : "")}, volume {AudioListener.volume}, frame rate {Application.targetFrameRate}");
 					foreach (GameObject g in words.Count > 1 ? new[] { Object(words[1]) } : EngineLoop.Objects.Where(g => g.inScene && g.activeInHierarchy).ToArray())
 						output.WriteLine(Describe(g));
 					break;
@@ -263,7 +265,7 @@ namespace Host
 					Text t => $"\"{t.text}\" {t.color}{On(t.enabled)}",
 					InputField t => $"\"{t.text}\"{On(t.enabled)}",
 					Image t => t.color + On(t.enabled),
-					Renderer r => r.material.name + On(r.enabled),
+					Renderer r => r.material.name + " " + r.material.color + On(r.enabled),
 					Animation a => a.playing ?? "stopped",
 					Rigidbody r => "velocity " + r.velocity + " turn " + r.angularVelocity,
 					RectTransform r => "size " + r.sizeDelta,

@@ -15,7 +15,7 @@ namespace UnityEngine
 			this.y = y;
 		}
 
-		public override string ToString() => $"({x:0.##}, {y:0.##})";
+		public override string ToString() => $"({x + 0f:0.##}, {y + 0f:0.##})";
 	}
 
 	public struct Vector3
@@ -59,7 +59,7 @@ namespace UnityEngine
 			return current + step / distance * maxDistanceDelta;
 		}
 
-		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
+		public override string ToString() => $"({x + 0f:0.##}, {y + 0f:0.##}, {z + 0f:0.##})";
 	}
 
 	/// <summary>
