@@ -146,7 +146,7 @@ namespace Host
 			int i = 1;
 			foreach (string name in Names(words, ref i))
 			{
-				GameObject g = EngineLoop.Objects.LastOrDefault(o => o.name == name && o.inScene) ?? new GameObject(name);
+				GameObject g = Existing(name) ?? new GameObject(name);
 				foreach (string word in words.Skip(i))
 				{
 					if (word.StartsWith("tag="))
@@ -235,12 +235,13 @@ namespace Host
 		public static GameObject Object(string path)
 		{
 			string[] parts = path.Split('/');
-			GameObject g = EngineLoop.Objects.LastOrDefault(o => o.name == parts[0] && (o.inScene || o.prefab))
-				?? throw new ArgumentException("no object " + parts[0]);
+			GameObject g = Existing(parts[0]) ?? throw new ArgumentException("no object " + parts[0]);
 			foreach (string part in parts.Skip(1))
 				g = g.transform.Find(part)?.gameObject ?? throw new ArgumentException("no object " + path);
 			return g;
 		}
+
+		private static GameObject Existing(string name) => EngineLoop.Objects.LastOrDefault(o => o.name == name && (o.inScene || o.prefab));
 
 		/// <summary>A type of the game's scripts or of the engine, by its name.</summary>
 		public static Type Type(string name) =>

@@ -50,12 +50,13 @@ public class camera_fight : MonoBehaviour
 		// Mouvement_Toon sets "Combat" to 1 when the first cog joins. The fight view stays through
 		// the result screen, whose sequences run on the gag buttons, until result_screen_end turns
 		// the walking camera back on.
-		bool in_fight = PlayerPrefs.GetInt("Combat") != 0 && !fight.activeSelf;
-		if (!in_fight && !(cam1.activeSelf && fight.activeSelf))
+		bool begins = PlayerPrefs.GetInt("Combat") != 0 && !fight.activeSelf;
+		bool ends = cam1.activeSelf && fight.activeSelf;
+		if (!begins && !ends)
 		{
 			return;
 		}
-		if (in_fight)
+		if (begins)
 		{
 			// The counts and experience the fight starts from, which Fight_Pick_Gags, Gag_Exp_Fight
 			// and the result screen compare with.
@@ -75,13 +76,13 @@ public class camera_fight : MonoBehaviour
 			Fight_Pick_Gags.exp_throw = 0;
 			Fight_Pick_Gags.exp_squirt = 0;
 		}
-		music.SetActive(in_fight);
-		cam1.SetActive(!in_fight);
-		cam2.SetActive(in_fight);
-		fight.SetActive(in_fight);
-		fight_gag_screen.SetActive(in_fight);
-		Lancer_EXP.SetActive(in_fight);
-		Eclaboussure_EXP.SetActive(in_fight);
-		book.SetActive(!in_fight);
+		music.SetActive(begins);
+		cam1.SetActive(!begins);
+		cam2.SetActive(begins);
+		fight.SetActive(begins);
+		fight_gag_screen.SetActive(begins);
+		Lancer_EXP.SetActive(begins);
+		Eclaboussure_EXP.SetActive(begins);
+		book.SetActive(!begins);
 	}
 }
