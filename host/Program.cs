@@ -173,7 +173,10 @@ namespace Host
 			return names;
 		}
 
-		/// <summary>set OBJ Type.field VALUE [Type]: what the scene's inspector would hold.</summary>
+		/// <summary>
+		/// set OBJ Type.field VALUE [Type]: what the scene's inspector would hold, a static field of the
+		/// type too; Animator.NAME is the float parameter that the scene's animator controller holds.
+		/// </summary>
 		private static void Set(GameObject g, string member, string value, string componentType)
 		{
 			int dot = member.LastIndexOf('.');
@@ -181,9 +184,14 @@ namespace Host
 			if (component == null)
 				throw new ArgumentException(g.name + " has no " + member.Substring(0, dot));
 			string name = member.Substring(dot + 1);
-			const BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+			const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 			FieldInfo field = component.GetType().GetField(name, all);
 			PropertyInfo property = field == null ? component.GetType().GetProperty(name, all) : null;
+			if (field == null && property == null && component is Animator animator)
+			{
+				animator.SetFloat(name, Number(value));
+				return;
+			}
 			Type type = field?.FieldType ?? property?.PropertyType ?? throw new ArgumentException("no member " + member);
 			object v = Value(type, value, componentType);
 			if (field != null)
@@ -266,7 +274,7 @@ namespace Host
 					Text t => $"\"{t.text}\" {t.color}{On(t.enabled)}",
 					InputField t => $"\"{t.text}\"{On(t.enabled)}",
 					Image t => t.color + On(t.enabled),
-					Renderer r => r.material.name + " " + r.material.color + On(r.enabled),
+					Renderer r => r.material.name + " " + r.material.color + " layer " + r.sortingLayerName + On(r.enabled),
 					Animation a => a.playing ?? "stopped",
 					Rigidbody r => "velocity " + r.velocity + " turn " + r.angularVelocity,
 					RectTransform r => "size " + r.sizeDelta,

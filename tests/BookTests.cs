@@ -141,6 +141,7 @@ public class BookTests : SceneTest
 		Book();
 		Page("Cogs");
 		Run(@"click Slot_Flunky
+			click ""Icone Page Cogs""
 			click Slot_Volebas
 			run 0.02");
 		Assert.False(Obj("Flunky Stats").activeSelf);
@@ -183,13 +184,13 @@ public class BookTests : SceneTest
 		Run("leave TP_Estate");
 		Assert.False(Get<GUIText>("TO_ESTATE_GUI").enabled);
 
-		Run("hover TO_TTC_GUI\nleave TO_TTC_GUI");
+		Run("hover TP_TTC_Playground\nhover TO_TTC_GUI\nleave TO_TTC_GUI");
 		Assert.True(Get<GUIText>("TO_TTC_GUI").enabled);
 		Run("click TP_TTC_Playground");
 		Assert.Equal("TTC_Playground", EngineLoop.sceneName);
 		Book();
 		Page("Carte");
-		Run("click TO_ESTATE_GUI");
+		Run("hover TP_Estate\nclick TO_ESTATE_GUI");
 		Assert.Equal("Toon_Estate", EngineLoop.sceneName);
 	}
 }

@@ -134,15 +134,26 @@ namespace UnityEngine
 			Frame(() =>
 			{
 				Input.click = true;
-				Send(target, "OnMouseDown");
-				Send(target, "OnMouseOver");
+				Point(target, "OnMouseDown", "OnMouseOver");
 			});
 			Input.click = false;
 		}
 
-		public static void Hover(GameObject target) => Frame(() => Send(target, "OnMouseOver"));
+		public static void Hover(GameObject target) => Frame(() => Point(target, "OnMouseOver"));
 
-		public static void Leave(GameObject target) => Frame(() => Send(target, "OnMouseExit"));
+		public static void Leave(GameObject target) => Frame(() => Point(target, "OnMouseExit"));
+
+		/// <summary>
+		/// Mouse events, sent only as the engine sends them: to an active object of the scene whose
+		/// GUITexture or GUIText, if it has one, is enabled.
+		/// </summary>
+		private static void Point(GameObject target, params string[] events)
+		{
+			if (!target.inScene || !target.activeInHierarchy || target.components.Any(c => (c is GUITexture || c is GUIText) && !((Behaviour)c).enabled))
+				return;
+			foreach (string e in events)
+				Send(target, e);
+		}
 
 		/// <summary>A collision of a and b (Enter, Stay or Exit), told to both objects' scripts.</summary>
 		public static void Collide(GameObject a, GameObject b, string kind = "Enter") => Frame(() =>
