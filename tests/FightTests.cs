@@ -29,6 +29,18 @@ public class FightTests : SceneTest
 		return clicks;
 	}
 
+	/// <summary>Touches the spawned cogs in turn until one joins the fight: the toon may turn one away.</summary>
+	private static GameObject Join()
+	{
+		foreach (GameObject c in Get<Cog_Instantiate_TTC>("Spawner").cog_array.Where(c => c && c.tag == "Cog").ToList())
+		{
+			EngineLoop.Trigger(Obj("Toon_Prototype_1"), c);
+			if (c)
+				return c;
+		}
+		return null;
+	}
+
 	[Fact]
 	public void A_toon_beats_a_spawned_cog_and_walks_again_after_the_result_screen()
 	{
@@ -61,6 +73,18 @@ public class FightTests : SceneTest
 		Assert.Equal(0, Get<Mouvement_Toon>("Toon_Prototype_1").fight_position_set);
 		Assert.True(Obj("Main Camera").activeSelf);
 		Assert.False(Obj("cog-battle").activeSelf);
+
+		// The next fight's result screen counts its own experience before its challenge progress,
+		// and a cog that comes while it is up fights once it closes.
+		Throw(Join());
+		Assert.True(Get<GUIText>("Plus_Throw").enabled);
+		Assert.False(Get<GUIText>("ToonTask").enabled);
+		Join();
+		Run("run 20");
+		Assert.Equal("Defeat 3 Cogs in Toontown Central: 3 of 3 defeated", Text("ToonTask"));
+		Assert.Equal((1, 1), (PlayerPrefs.GetInt("Cog_InFight"), PlayerPrefs.GetInt("Combat")));
+		Assert.True(Obj("Fight Camera").activeSelf);
+		Assert.True(Obj("cog-battle").activeSelf);
 	}
 
 	[Fact]
@@ -68,16 +92,15 @@ public class FightTests : SceneTest
 	{
 		Street();
 		Run("run 30");
-		foreach (GameObject c in Get<Cog_Instantiate_TTC>("Spawner").cog_array.Where(c => c))
-			if (PlayerPrefs.GetInt("Cog_InFight") < 2)
-				EngineLoop.Trigger(Obj("Toon_Prototype_1"), c);
+		GameObject first = Join(), second = Join();
 		Assert.Equal(2, PlayerPrefs.GetInt("Cog_InFight"));
-		GameObject first = GameObject.FindWithTag("Active Cog"), second = GameObject.FindWithTag("Active Cog2");
 
 		Throw(first, "Arrow4_2");
 		Assert.False(first);
 		Assert.Equal("Active Cog", second.tag);
 		Assert.Equal(1, PlayerPrefs.GetInt("Cog_InFight"));
+		Assert.Equal(second.GetComponent<CogHP>().cog_hp_base, Fight_Pick_Gags.cog1_hp);
+		Assert.Equal("green", second.transform.Find("Laff_Sphere").GetComponent<Renderer>().material.name);
 		Assert.True(PlayerPrefs.GetInt("Current Laff2") < 100);
 
 		Throw(second);

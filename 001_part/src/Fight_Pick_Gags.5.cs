@@ -308,8 +308,16 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 			}
 			// After any removals, attacks and hp are re-read from the objects under their current
 			// tags. This lines the local slot variables up with the shifted order. With one cog
-			// left, none of these branches run and the slot 1 values are kept as they are.
-			if (PlayerPrefs.GetInt("Cog_InFight") == 2)
+			// left, slot 1 is re-read too, as that cog may have moved up into it.
+			if (PlayerPrefs.GetInt("Cog_InFight") == 1)
+			{
+				cog1_attack_1 = GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack1;
+				cog1_attack_2 = GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack2;
+				cog1_attack_3 = GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack3;
+				cog1_hp = GameObject.FindWithTag("Active Cog").GetComponent<CogHP>().cog_hp;
+				cog1_hp_base = GameObject.FindWithTag("Active Cog").GetComponent<CogHP>().cog_hp_base;
+			}
+			else if (PlayerPrefs.GetInt("Cog_InFight") == 2)
 			{
 				cog1_attack_1 = GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack1;
 				cog1_attack_2 = GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().dmg_attack2;

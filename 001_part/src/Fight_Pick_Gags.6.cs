@@ -28,7 +28,8 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Closes the result screen after a pause; both result sequences start it.
+	/// Closes the result screen after a pause; both result sequences start it. The screen is left
+	/// as the next fight's result screen begins: the experience texts on, the challenge ones off.
 	/// </summary>
 	public virtual IEnumerator result_screen_end()
 	{
@@ -36,9 +37,18 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 		result_screen.SetActive(false);
 		cam_result.SetActive(false);
 		cam_principale.SetActive(true);
-		PlayerPrefs.SetInt("Combat", 0);
+		foreach (GUIText text in new[] { text_thr, text_thr_res, text_pl_thr, text_sq, text_sq_res, text_pl_sq })
+			text.enabled = true;
+		tts.enabled = false;
+		tts_d.enabled = false;
+		// A cog that joined while the screen was up has begun its fight, which camera_fight then
+		// shows; else no fight is left.
+		if (PlayerPrefs.GetInt("Cog_InFight") == 0)
+		{
+			PlayerPrefs.SetInt("Combat", 0);
+			GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().fight_position_set = 0;
+		}
 		PlayerPrefs.SetInt("peut bouger", 1);
-		GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().fight_position_set = 0;
 	}
 
 	public virtual IEnumerator cog_defeated(int serial, int fight_finish)
