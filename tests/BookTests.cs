@@ -56,7 +56,7 @@ public class BookTests : SceneTest
 	{
 		Book();
 		Page("Gag");
-		foreach (var (xp, target, gags) in new[] { (9, "/ 10", 0), (10, "/ 50", 1), (50, "/ 400", 2), (400, "/ 2000", 3), (1000, "/ 2000", 3), (2000, "/ 6000", 3), (6000, "/ 10000", 3) })
+		foreach (var (xp, target, gags) in new[] { (9, "/ 10", 0), (10, "/ 50", 1), (50, "/ 400", 2), (400, "/ 1000", 3), (1000, "/ 2000", 3), (2000, "/ 6000", 3), (6000, "/ 10000", 3) })
 		{
 			PlayerPrefs.SetInt("ThrowXP", xp);
 			PlayerPrefs.SetInt("SquirtXP", xp);
@@ -155,9 +155,11 @@ public class BookTests : SceneTest
 	public void The_options_set_the_resolution_the_name_colour_and_the_volume_and_quitter_quits()
 	{
 		PlayerPrefs.SetFloat("Toon_Name_Color_G", 0.5f);
+		PlayerPrefs.SetFloat("Volume general", 0.5f);
 		Book();
 		Assert.Equal(new Color(0, 0.5f, 0), Get<Renderer>("Toon Description").material.color);
 		Page("Options");
+		Assert.Equal(0.5f, AudioListener.volume);
 		Run(@"set Resolution Dropdown.value 3
 			set Red Scrollbar.value 1
 			set Volume Scrollbar.value 0.25

@@ -12,6 +12,12 @@ public class ErrandTests : SceneTest
 		PlayerPrefs.SetInt("Type Défi1", 6);
 		PlayerPrefs.SetString("Défi1_PNJ_tosee", "Terry Toir");
 		PlayerPrefs.SetInt("Phase PNJ Défi1", 1);
+		Enter();
+	}
+
+	/// <summary>The shop scene, started as after a restart, and the toon entering it.</summary>
+	private static void Enter()
+	{
 		Run(@"scene ""1) Cupcakes sur-mesure""
 			new ""chat box PNJ"" toon_collision_pnj_chat
 			new ""PNJ Text"" TextMesh
@@ -32,6 +38,11 @@ public class ErrandTests : SceneTest
 		Assert.Equal(2, PlayerPrefs.GetInt("Phase PNJ Défi1"));
 		Assert.Equal(1, PlayerPrefs.GetInt("peut bouger"));
 		Assert.False(Get<Renderer>("chat box PNJ").enabled);
+		// After a restart, the bubble still waits for the trophy.
+		Enter();
+		Run("click \"chat box PNJ\"");
+		Assert.Equal("My trophy... Will-I\nsee it again?", Get<TextMesh>("PNJ Text").text);
+		Assert.False(Get<Renderer>("chat box PNJ").enabled);
 
 		Run(@"new Cog CogHP tag=""Active Cog""
 			set Cog CogHP.minuteur -1
@@ -47,6 +58,14 @@ public class ErrandTests : SceneTest
 		Assert.Equal("3 laffs points boost\nfor your great help!", Get<TextMesh>("PNJ Text").text);
 		Assert.Equal(18, PlayerPrefs.GetInt("Maximum Laff2"));
 		Assert.Equal(18, PlayerPrefs.GetInt("Current Laff2"));
+
+		// Once the conversation is over, a click on the bubble, after a restart too, only closes it.
+		for (int step = 11; step <= 13; step++)
+			Run("click \"chat box PNJ\"");
+		Enter();
+		Run("click \"chat box PNJ\"");
+		Assert.False(Get<Renderer>("chat box PNJ").enabled);
+		Assert.Equal(1, PlayerPrefs.GetInt("peut bouger"));
 	}
 
 	[Fact]

@@ -110,6 +110,43 @@ public class FightTests : SceneTest
 		Assert.Equal(0, PlayerPrefs.GetInt("Combat"));
 	}
 
+	[Fact]
+	public void A_cog_felled_while_the_others_strike_leaves_none_to_strike()
+	{
+		Street();
+		Run("run 30");
+		GameObject first = Join(), second = Join();
+		first.GetComponent<CogHP>().cog_hp = second.GetComponent<CogHP>().cog_hp = 1;
+		for (int clicks = 0; clicks < 30; clicks++)
+		{
+			Run("click Cupcake\nclick Arrow4_2");
+			if (!first)
+				break;
+			Run("run 4.1");
+		}
+		// The last cog falls to gags thrown before the first one's turn would come.
+		for (int clicks = 0; second && clicks < 30; clicks++)
+			Run("click Cupcake");
+		Get<GUIText>("Cog Text").text = "";
+		int laff = PlayerPrefs.GetInt("Current Laff2");
+		Run("run 3");
+		Assert.Equal("", Text("Cog Text"));
+		Assert.Equal(laff, PlayerPrefs.GetInt("Current Laff2"));
+	}
+
+	[Fact]
+	public void The_fight_panel_shows_the_next_experience_target()
+	{
+		Street();
+		PlayerPrefs.SetInt("ThrowXP", 450);
+		PlayerPrefs.SetInt("SquirtXP", 999);
+		Run("run 0.2");
+		Join();
+		Run("run 0.06");
+		Assert.Equal(" 450 / 1000", Text("Lancer EXP_fight"));
+		Assert.Equal(" 999 / 1000", Text("Eclaboussure EXP_fight"));
+	}
+
 	/// <summary>One cog of 100 laff, the labels of a fight and the four gag buttons.</summary>
 	private static void OneCog()
 	{

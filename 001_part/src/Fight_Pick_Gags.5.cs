@@ -227,9 +227,10 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				defitoon("cog1");
 				cog_serial = GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_serial_number;
 				StartCoroutine(cog_defeated(cog_serial,0));
-				// The object is destroyed before the tags below are renamed. Otherwise FindWithTag
-				// could return the cog being removed instead of the one moving into its slot.
-				Destroy(GameObject.FindWithTag("Active Cog"));
+				// The object is destroyed at once, before the tags below are renamed. Destroy would
+				// wait for the end of the frame, and FindWithTag could return the cog being removed
+				// instead of the one moving into its slot.
+				DestroyImmediate(GameObject.FindWithTag("Active Cog"));
 				GameObject.FindWithTag("Active Cog2").tag = "Active Cog";
 				// Only tags for slots that exist in this fight are shifted. Looking up a tag
 				// nobody carries would give null.
@@ -256,7 +257,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				defitoon("cog2");
 				cog_serial = GameObject.FindWithTag("Active Cog2").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_serial_number;
 				StartCoroutine(cog_defeated(cog_serial,0));
-				Destroy(GameObject.FindWithTag("Active Cog2"));
+				DestroyImmediate(GameObject.FindWithTag("Active Cog2"));
 				if (PlayerPrefs.GetInt("Cog_InFight") >= 3)
 				{
 					GameObject.FindWithTag("Active Cog3").tag = "Active Cog2";
@@ -281,7 +282,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				defitoon("cog3");
 				cog_serial = GameObject.FindWithTag("Active Cog3").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_serial_number;
 				StartCoroutine(cog_defeated(cog_serial,0));
-				Destroy(GameObject.FindWithTag("Active Cog3"));
+				DestroyImmediate(GameObject.FindWithTag("Active Cog3"));
 				if (PlayerPrefs.GetInt("Cog_InFight") == 4)
 				{
 					GameObject.FindWithTag("Active Cog4").tag = "Active Cog3";
@@ -299,7 +300,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				defitoon("cog4");
 				cog_serial = GameObject.FindWithTag("Active Cog4").transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_serial_number;
 				StartCoroutine(cog_defeated(cog_serial,0));
-				Destroy(GameObject.FindWithTag("Active Cog4"));
+				DestroyImmediate(GameObject.FindWithTag("Active Cog4"));
 				int cog_infight = PlayerPrefs.GetInt("Cog_InFight");
 				cog_infight--;
 				PlayerPrefs.SetInt("Cog_InFight", cog_infight);
@@ -493,6 +494,9 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 			// text show before the cog text replaces it.
 			PlayerPrefs.SetInt("Combat", 2);//On active le combat 2, qui se charge de l'attaque des cogs
 			yield return new WaitForSeconds(2);
+			// A gag thrown during the wait may have felled the last cog: no cog is left to strike.
+			if (PlayerPrefs.GetInt("Cog_InFight") == 0)
+				yield break;
 
 			// 1st Cog Attack
 

@@ -159,11 +159,12 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				// Clamps health at zero so the stored value and the colour test never go negative.
 				cog1_hp = 0;
 				defitoon ("cog1");
-				// The serial number is read through the tag before Destroy, and the tag is moved
-				// to the next enemy right after.
+				// The serial number is read through the tag before the enemy is destroyed, at once
+				// so that no lookup finds it again, and the tag is moved to the next enemy right
+				// after.
 				var cog_serial = GameObject.FindWithTag ("Active Cog").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().cog_serial_number;
 				StartCoroutine (cog_defeated (cog_serial, 0));
-				Destroy (GameObject.FindWithTag ("Active Cog"));
+				DestroyImmediate (GameObject.FindWithTag ("Active Cog"));
 				// Shifts the remaining enemies down one tag, so the active slots always run from
 				// the first tag with no gaps.
 				GameObject.FindWithTag ("Active Cog2").tag = "Active Cog";
@@ -186,7 +187,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				defitoon ("cog2");
 				var cog_serial = GameObject.FindWithTag ("Active Cog2").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().cog_serial_number;
 				StartCoroutine (cog_defeated (cog_serial, 0));
-				Destroy (GameObject.FindWithTag ("Active Cog2"));
+				DestroyImmediate (GameObject.FindWithTag ("Active Cog2"));
 				if (PlayerPrefs.GetInt ("Cog_InFight") >= 3)
 					GameObject.FindWithTag ("Active Cog3").tag = "Active Cog2";
 				if (PlayerPrefs.GetInt ("Cog_InFight") == 4)
@@ -204,7 +205,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				defitoon ("cog3");
 				var cog_serial = GameObject.FindWithTag ("Active Cog3").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().cog_serial_number;
 				StartCoroutine (cog_defeated (cog_serial, 0));
-				Destroy (GameObject.FindWithTag ("Active Cog3"));
+				DestroyImmediate (GameObject.FindWithTag ("Active Cog3"));
 				if (PlayerPrefs.GetInt ("Cog_InFight") == 4)
 					GameObject.FindWithTag ("Active Cog4").tag = "Active Cog3";
 				PlayerPrefs.SetInt ("Cog_InFight", PlayerPrefs.GetInt ("Cog_InFight") - 1);
@@ -218,7 +219,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 				defitoon ("cog4");
 				var cog_serial = GameObject.FindWithTag ("Active Cog4").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().cog_serial_number;
 				StartCoroutine (cog_defeated (cog_serial, 0));
-				Destroy (GameObject.FindWithTag ("Active Cog4"));
+				DestroyImmediate (GameObject.FindWithTag ("Active Cog4"));
 				PlayerPrefs.SetInt ("Cog_InFight", PlayerPrefs.GetInt ("Cog_InFight") - 1);
 
 				nb_cog_battus += 1;
@@ -226,10 +227,16 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 			}
 
 			//Retenir les dmg_attack de chaque cogs
-			if (PlayerPrefs.GetInt ("Cog_InFight") == 2) {
-				// After defeats and retagging, each slot variable must describe the enemy that now
-				// holds that tag. So damage values and health are read again from the scene
-				// objects.
+			// After defeats and retagging, each slot variable must describe the enemy that now
+			// holds that tag. So damage values and health are read again from the scene objects,
+			// slot 1 too when one enemy is left, as it may have moved up into it.
+			if (PlayerPrefs.GetInt ("Cog_InFight") == 1) {
+				cog1_attack_1 = GameObject.FindWithTag ("Active Cog").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().dmg_attack1;
+				cog1_attack_2 = GameObject.FindWithTag ("Active Cog").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().dmg_attack2;
+				cog1_attack_3 = GameObject.FindWithTag ("Active Cog").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().dmg_attack3;
+				cog1_hp = GameObject.FindWithTag ("Active Cog").GetComponent<CogHP> ().cog_hp;
+				cog1_hp_base = GameObject.FindWithTag ("Active Cog").GetComponent<CogHP> ().cog_hp_base;
+			} else if (PlayerPrefs.GetInt ("Cog_InFight") == 2) {
 				cog1_attack_1 = GameObject.FindWithTag ("Active Cog").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().dmg_attack1;
 				cog1_attack_2 = GameObject.FindWithTag ("Active Cog").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().dmg_attack2;
 				cog1_attack_3 = GameObject.FindWithTag ("Active Cog").transform.Find ("Cog Description").GetComponent<text_3d_Cog_TTC> ().dmg_attack3;
@@ -334,6 +341,9 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 			// The pause leaves the player's hit or miss text on screen before the enemy turn
 			// starts.
 			yield return new WaitForSeconds (2);
+			// A gag thrown during the wait may have felled the last enemy: none is left to strike.
+			if (PlayerPrefs.GetInt ("Cog_InFight") == 0)
+				yield break;
 
 			// Each enemy attack is dodged half the time. Otherwise one of its three damage values
 			// is picked with equal odds.

@@ -97,7 +97,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
                 {
                     // Inside this setting, the character and enemy take fixed spots 100 units
                     // apart in x and turn to face each other.
-                    SetRotationY(GameObject.Find("Toon_Prototype_1").transform, 0);
+                    SetEulerY(GameObject.Find("Toon_Prototype_1").transform, 0);
                     GameObject.Find("Toon_Prototype_1").transform.position = new Vector3(-830, 166, 1665.8f);
 
                     GameObject.FindWithTag("Active Cog").transform.position = new Vector3(-930, 166, 1665.8f);

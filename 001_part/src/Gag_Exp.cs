@@ -144,7 +144,7 @@ public class Gag_Exp : UnityEngine.MonoBehaviour
 						Fruit_Pie_Slice.SetActive(true);
 						Cream_Pie_Slice.SetActive(true);
 						Fruit_Pie.SetActive(true);
-						LancerExperience.text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("ThrowXP"), " / 2000");
+						LancerExperience.text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("ThrowXP"), " / 1000");
 					}
 					else{
 						if(ThrowXP < 2000) {
@@ -192,7 +192,7 @@ public class Gag_Exp : UnityEngine.MonoBehaviour
 				else{
 					if(SquirtXP < 1000) {
 						Squirting_Duck.SetActive(true);
-						EclaboussureExperience.text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("SquirtXP"), " / 2000");
+						EclaboussureExperience.text = RuntimeServices.op_Addition(PlayerPrefs.GetInt("SquirtXP"), " / 1000");
 					}
 					else{
 						if(SquirtXP < 2000) {

@@ -118,7 +118,7 @@ public class Gag_Exp_Fight : MonoBehaviour
 		{
 			((GUITexture)((GameObject)GameObject.Find("Fruit_Pie_Slice")).GetComponent(typeof(GUITexture))).enabled = true;
 			Fruit_Pie.enabled = true;
-			LancerExperience.text = " " + PlayerPrefs.GetInt("ThrowXP") + " / 2000";
+			LancerExperience.text = " " + PlayerPrefs.GetInt("ThrowXP") + " / 1000";
 		}
 		else if (ThrowXP < 2000)
 		{
@@ -161,7 +161,7 @@ public class Gag_Exp_Fight : MonoBehaviour
 		{
 			((GUITexture)((GameObject)GameObject.Find("Squirting Duck")).GetComponent(typeof(GUITexture))).enabled = true;
 			Squirting_Duck.enabled = true;
-			EclaboussureExperience.text = " " + PlayerPrefs.GetInt("SquirtXP") + " / 2000";
+			EclaboussureExperience.text = " " + PlayerPrefs.GetInt("SquirtXP") + " / 1000";
 		}
 		else if (SquirtXP < 2000)
 		{

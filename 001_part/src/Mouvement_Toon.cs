@@ -467,8 +467,8 @@ public class Mouvement_Toon : MonoBehaviour
             {
                 GetComponent<Animation>().Stop("Run");
                 GetComponent<Animation>().Play("Idle");
-                transform.rotation = Quaternion.Euler(0, current_bldg.transform.parent.transform.rotation.y, 0f);
-                GameObject.Find("Toon Description").transform.rotation = Quaternion.Euler(180, transform.rotation.y - 90, 180f);
+                transform.rotation = Quaternion.Euler(0, current_bldg.transform.parent.transform.eulerAngles.y, 0f);
+                GameObject.Find("Toon Description").transform.rotation = Quaternion.Euler(180, transform.eulerAngles.y - 90, 180f);
             }
         }
 
@@ -483,7 +483,7 @@ public class Mouvement_Toon : MonoBehaviour
                 GetComponent<Animation>().Stop("Run");
                 GetComponent<Animation>().Play("Idle");
                 transform.rotation = Quaternion.Euler(0f, 0f, 0f);
-                GameObject.Find("Toon Description").transform.rotation = Quaternion.Euler(180, transform.rotation.y - 90, 180f);
+                GameObject.Find("Toon Description").transform.rotation = Quaternion.Euler(180, transform.eulerAngles.y - 90, 180f);
             }
         }
     }

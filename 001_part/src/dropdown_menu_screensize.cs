@@ -29,10 +29,12 @@ public class dropdown_menu_screensize : UnityEngine.MonoBehaviour
 
 	/// <summary>
 	/// Awake fills the sliders from the save before any Update writes them back, so a stored colour
-	/// is not overwritten.
+	/// or volume is not overwritten.
 	/// </summary>
 	public virtual void  Awake()
 	{
+		// A save without a volume keeps the slider's own value.
+		sound_slider.value = PlayerPrefs.GetFloat("Volume general", sound_slider.value);
 		// Missing keys read as 0, so a new save gives a black name colour.
 		colorpick_r.value = PlayerPrefs.GetFloat("Toon_Name_Color_R");
 		colorpick_g.value = PlayerPrefs.GetFloat("Toon_Name_Color_G");

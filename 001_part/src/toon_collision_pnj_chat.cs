@@ -84,9 +84,10 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
                 (TextPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled = false;
                 UnityEngine.PlayerPrefs.SetInt("chat", 0);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
-                // Rewind to 5 so the next click increments to 6 again and closes the chat with the
-                // same waiting line.
+                // Rewind to 5, saved too, so the next click, in this session or the next, increments
+                // to 6 again and closes the chat with the same waiting line.
                 dialogue_nb = 5;
+                UnityEngine.PlayerPrefs.SetInt("dialogue_nb", dialogue_nb);
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "My trophy... Will-I\n" + "see it again?";
                 // Arm the quest with objective 1 and progression 0: the trophy drops from a
                 // Lawbot, the family the cogs carry. The step-7 jump above fires once progression
@@ -138,9 +139,10 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
                 (TextPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled = false;
                 UnityEngine.PlayerPrefs.SetInt("chat", 0);
                 UnityEngine.PlayerPrefs.SetInt("peut bouger", 1);
-                // Rewind to 12 so every later click lands on 13 and only closes the finished
-                // conversation.
+                // Rewind to 12, saved too, so every later click, after a restart as well, lands on
+                // 13 and only closes the finished conversation.
                 dialogue_nb = 12;
+                UnityEngine.PlayerPrefs.SetInt("dialogue_nb", dialogue_nb);
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "Toontown needs\n" + "Toons like you!";
             }
         }

@@ -39,6 +39,9 @@ namespace UnityEngine
 				c.gameObject.components.Remove(c);
 			}
 		}
+
+		/// <summary>The same as Destroy here, whose removal is already at once.</summary>
+		public static void DestroyImmediate(Object obj) => Destroy(obj);
 	}
 
 	public sealed class GameObject : Object
