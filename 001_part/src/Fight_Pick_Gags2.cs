@@ -330,6 +330,8 @@ public partial class Fight_Pick_Gags : MonoBehaviour
                 {
                     if(PlayerPrefs.GetInt("Declenche_Mine_CB") == 1)
                     {
+                        GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().chance_ofcoginc = 0;
+
                         // The character's z is read before line 286 moves it. The four enemies sit
                         // 50 apart, at +75, +25, -25 and -75, and their yaws fan from -15 to 15.
                         GameObject.FindWithTag("Active Cog").transform.position = new Vector3(-310, 168, GameObject.Find("Toon_Prototype_1").transform.position.z + 75);

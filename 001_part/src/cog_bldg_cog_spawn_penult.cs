@@ -380,10 +380,10 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					{
 						cog_go = Instantiate(Short_Change, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
-						((TextMesh)cog_go.transform.Find("Cog Description").GetComponent(typeof(TextMesh))).text = "Penny Pincher\nCaissebot\nNiveau 3";
+						((TextMesh)cog_go.transform.Find("Cog Description").GetComponent(typeof(TextMesh))).text = "Penny Pincher\nCashbot\nNiveau 3";
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).cog_serial_number = 703;
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).cog_name = "Penny Pincher";
-						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).cog_family = "Caissebot";
+						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).cog_family = "Cashbot";
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1 = 2;
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2 = 4;
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;

@@ -56,7 +56,7 @@ public class toon_book_defis : MonoBehaviour
 				if(defi1PNJ_phase == 1)
 				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Allez aider Basile Toune" + "\n" + "*insert bdg name here*" + "\n" + "Rue Gamma" ;
 				if(defi1PNJ_phase == 2)
-				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Récupérer le trophée de" + "\n" + "Terry Toir sur un loibot" ;
+				GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Récupérer le trophée de" + "\n" + "Basile Toune sur un loibot" ;
 			}
 			else if	(defi1PNJ == "Pie Rate")
 				{
@@ -64,7 +64,7 @@ public class toon_book_defis : MonoBehaviour
 					if(defi1PNJ_phase == 1)
 					GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Allez aider Pie Rate" + "\n" + "Maison de la Tarte" + "\n" + "Rue Gamma" ;
 					if(defi1PNJ_phase == 2)
-					GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Récupérer le trophée de" + "\n" + "Terry Toir sur un loibot" ;
+					GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Récupérer le trophée de" + "\n" + "Pie Rate sur un loibot" ;
 				}
 		
 		
