@@ -26,17 +26,12 @@ public class CogHP : UnityEngine.MonoBehaviour
         {
             // Set before the reads so a later frame never repeats the copy.
             minuteur = -1;
-            cog_hp = ((text_3d_Cog_TTC)(((UnityEngine.Component)((UnityEngine.Component)this).transform.Find(
-                "Cog Description")).GetComponent<text_3d_Cog_TTC>())).hp;
+            cog_hp = transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().hp;
             // The base also takes hp, so both start equal at full health.
-            cog_hp_base = ((text_3d_Cog_TTC)(((UnityEngine.Component)((UnityEngine.Component)this).transform.Find(
-                "Cog Description")).GetComponent<text_3d_Cog_TTC>())).hp;
-            cog_name = ((text_3d_Cog_TTC)(((UnityEngine.Component)((UnityEngine.Component)this).transform.Find(
-                "Cog Description")).GetComponent<text_3d_Cog_TTC>())).cog_name;
-            cog_type = ((text_3d_Cog_TTC)(((UnityEngine.Component)((UnityEngine.Component)this).transform.Find(
-                "Cog Description")).GetComponent<text_3d_Cog_TTC>())).cog_family;
-            cog_level = ((text_3d_Cog_TTC)(((UnityEngine.Component)((UnityEngine.Component)this).transform.Find(
-                "Cog Description")).GetComponent<text_3d_Cog_TTC>())).cog_level;
+            cog_hp_base = transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().hp;
+            cog_name = transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_name;
+            cog_type = transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_family;
+            cog_level = transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_level;
         }
     }
 

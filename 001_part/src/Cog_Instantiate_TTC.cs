@@ -466,7 +466,7 @@ public class Cog_Instantiate_TTC : MonoBehaviour
 				// The spawner moves after spawning. So the first outdoor cog appears where this
 				// object was placed in the scene, and every later one appears at the fixed point
 				// (200, 12, 1860).
-				transform.position = new Vector3((float)200, (float)12, (float)1860);
+				transform.position = new Vector3(200, 12, 1860);
 				compte_nb_spawn++;
 				// Next delay is again a whole 5..9 seconds. Ten spawns therefore take between
 				// about 45 and 81 seconds after the first.

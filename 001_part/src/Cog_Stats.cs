@@ -128,7 +128,7 @@ public class Cog_Stats : MonoBehaviour
 		nb_flunky_l5.text = PlayerPrefs.GetInt("Flunky lvl5").ToString();
 		// Each part adds 25 units. The 250 cap is reached at 10 parts, which matches the "/ 10"
 		// label. For example, 4 parts give 100.
-		forebar_flunky_part_height = (float)(PlayerPrefs.GetInt("Flunky Part") * 25);
+		forebar_flunky_part_height = PlayerPrefs.GetInt("Flunky Part") * 25;
 		if (!(forebar_flunky_part_height <= 250f))
 		{
 			forebar_flunky_part_height = 250f;
@@ -154,7 +154,7 @@ public class Cog_Stats : MonoBehaviour
 		nb_bottom_feeder_l4.text = PlayerPrefs.GetInt("Bottom Feeder lvl4").ToString();
 		nb_bottom_feeder_l5.text = PlayerPrefs.GetInt("Bottom Feeder lvl5").ToString();
 		// This uses the same 25-per-part scale and 250 cap as the Flunky part bar.
-		forebar_bottom_feeder_part_height = (float)(PlayerPrefs.GetInt("Bottom Feeder Part") * 25);
+		forebar_bottom_feeder_part_height = PlayerPrefs.GetInt("Bottom Feeder Part") * 25;
 		if (!(forebar_bottom_feeder_part_height <= 250f))
 		{
 			forebar_bottom_feeder_part_height = 250f;
@@ -175,7 +175,7 @@ public class Cog_Stats : MonoBehaviour
 		nb_short_change_l4.text = PlayerPrefs.GetInt("Short Change lvl4").ToString();
 		nb_short_change_l5.text = PlayerPrefs.GetInt("Short Change lvl5").ToString();
 		// Short Change parts follow the same scale and cap.
-		forebar_short_change_part_height = (float)(PlayerPrefs.GetInt("Short Change Part") * 25);
+		forebar_short_change_part_height = PlayerPrefs.GetInt("Short Change Part") * 25;
 		if (!(forebar_short_change_part_height <= 250f))
 		{
 			forebar_short_change_part_height = 250f;
@@ -196,7 +196,7 @@ public class Cog_Stats : MonoBehaviour
 		nb_cold_caller_l4.text = PlayerPrefs.GetInt("Cold Caller lvl4").ToString();
 		nb_cold_caller_l5.text = PlayerPrefs.GetInt("Cold Caller lvl5").ToString();
 		// Cold Caller parts follow the same scale and cap.
-		forebar_cold_caller_part_height = (float)(PlayerPrefs.GetInt("Cold Caller Part") * 25);
+		forebar_cold_caller_part_height = PlayerPrefs.GetInt("Cold Caller Part") * 25;
 		if (!(forebar_cold_caller_part_height <= 250f))
 		{
 			forebar_cold_caller_part_height = 250f;

@@ -72,22 +72,22 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 			// All six XP texts are hidden so NewGag is shown alone. They are re-enabled after 3 s,
 			// so the XP screen returns unchanged for the squirt count.
 			yield return new WaitForSeconds(1.5f);
-			((Behaviour)(GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = true;
 			((GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).text = "Congratulations! You have unlocked a new gag!\n\n\n\nFruit pie slice";
 			yield return new WaitForSeconds(3f);
-			((Behaviour)(GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = false;
 		}
 		// The squirt count runs only after the throw count and any throw unlock banner have
 		// finished. It repeats the same inclusive 0..gain rule as the throw loop.
@@ -135,36 +135,36 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 		if (PlayerPrefs.GetInt("SquirtXP_avantfight") < 10 && PlayerPrefs.GetInt("SquirtXP") >= 10)
 		{
 			yield return new WaitForSeconds(1.5f);
-			((Behaviour)(GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = true;
 			((GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).text = "Congratulations! You have unlocked a new gag!\n\n\n\nSquirty duck";
 			yield return new WaitForSeconds(3f);
-			((Behaviour)(GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("NewGag").GetComponent(typeof(GUIText))).enabled = false;
 		}
 		// The task panel appears only when task progress changed during the fight. The XP texts
 		// are hidden and not restored before the closing screen starts.
 		if (PlayerPrefs.GetInt("Défi1_infight") != PlayerPrefs.GetInt("Progression Défi1"))
 		{
 			yield return new WaitForSeconds(1.5f);
-			((Behaviour)(GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = false;
-			((Behaviour)(GUIText)GameObject.Find("ToonTask").GetComponent(typeof(GUIText))).enabled = true;
-			((Behaviour)(GUIText)GameObject.Find("ToonTask_Drops").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Throw_GUIText").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Throw_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Plus_Throw").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Squirt_GUIText").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Squirt_Resultxp").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("Plus_Squirt").GetComponent(typeof(GUIText))).enabled = false;
+			((GUIText)GameObject.Find("ToonTask").GetComponent(typeof(GUIText))).enabled = true;
+			((GUIText)GameObject.Find("ToonTask_Drops").GetComponent(typeof(GUIText))).enabled = false;
 			// Types 1 to 5 each format a different sentence. Any other value leaves ToonTask
 			// enabled with whatever text it already had.
 			int taskType = PlayerPrefs.GetInt("Type Défi1");
@@ -239,13 +239,13 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 		if (PlayerPrefs.GetInt("Type Défi1") == 6)
 		{
 			yield return new WaitForSeconds(1.5f);
-			((Behaviour)text_thr).enabled = false;
-			((Behaviour)text_thr_res).enabled = false;
-			((Behaviour)text_pl_thr).enabled = false;
-			((Behaviour)text_sq).enabled = false;
-			((Behaviour)text_sq_res).enabled = false;
-			((Behaviour)text_pl_sq).enabled = false;
-			((Behaviour)tts_d).enabled = true;
+			text_thr.enabled = false;
+			text_thr_res.enabled = false;
+			text_pl_thr.enabled = false;
+			text_sq.enabled = false;
+			text_sq_res.enabled = false;
+			text_pl_sq.enabled = false;
+			tts_d.enabled = true;
 			// Recovery is judged only by whether defi_PNJ changed from defi_PNJ_before during the
 			// fight.
 			if (defi_PNJ_before != defi_PNJ)

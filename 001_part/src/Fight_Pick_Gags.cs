@@ -16,26 +16,26 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 	public static int cog1_attack_1 = 0;
 	public static int cog1_attack_2 = 0;
 	public static int cog1_attack_3 = 0;
-	public static float cog1_hp = (float)0.0;
-	public static float cog1_hp_base = (float)0.0;
+	public static float cog1_hp = 0f;
+	public static float cog1_hp_base = 0f;
 	public static int cog2_attack_nb = 0;
 	public static int cog2_attack_1 = 0;
 	public static int cog2_attack_2 = 0;
 	public static int cog2_attack_3 = 0;
-	public static float cog2_hp = (float)0.0;
-	public static float cog2_hp_base = (float)0.0;
+	public static float cog2_hp = 0f;
+	public static float cog2_hp_base = 0f;
 	public static int cog3_attack_nb = 0;
 	public static int cog3_attack_1 = 0;
 	public static int cog3_attack_2 = 0;
 	public static int cog3_attack_3 = 0;
-	public static float cog3_hp = (float)0.0;
-	public static float cog3_hp_base = (float)0.0;
+	public static float cog3_hp = 0f;
+	public static float cog3_hp_base = 0f;
 	public static int cog4_attack_nb = 0;
 	public static int cog4_attack_1 = 0;
 	public static int cog4_attack_2 = 0;
 	public static int cog4_attack_3 = 0;
-	public static float cog4_hp = (float)0.0;
-	public static float cog4_hp_base = (float)0.0;
+	public static float cog4_hp = 0f;
+	public static float cog4_hp_base = 0f;
 	public static int dmg_throw = 0;
 	public static int dmg_squirt = 0;
 	public static int exp_throw = 0;
@@ -148,12 +148,9 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 						// must already match "Nb_Throw_Lvl1" when the click comes in.
 						nb_cupcakes--;
 						PlayerPrefs.SetInt("Nb_Throw_Lvl1", nb_cupcakes);
-						cog1_attack_1 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog")
-							.transform.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
-						cog1_attack_2 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
-						cog1_attack_3 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
+						cog1_attack_1 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
+						cog1_attack_2 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
+						cog1_attack_3 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
 						// Health is read fresh from the enemy's CogHP on every click. It is
 						// written back only on a hit, so a miss leaves the enemy's stored health
 						// as it was.
@@ -163,10 +160,10 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 						// to 3 and the check below hits on 0, 1 or 2, which is a 3 in 4 chance.
 						toon_tir = Random.Range(0, 4);
 						if (toon_tir <= 2) {
-							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = (string) ("-" + dmg_throw);
+							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = "-" + dmg_throw;
 							cog1_hp -= dmg_throw;
 							((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp = cog1_hp;
-							Debug.Log((string) (cog1_hp + " Cog HP"));
+							Debug.Log(cog1_hp + " Cog HP");
 							// exp_throw rises only on a hit; the second-tier gags add 2 per hit
 							// instead of 1.
 							exp_throw++;
@@ -195,22 +192,19 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					else {
 						nb_flowers--;
 						PlayerPrefs.SetInt("Nb_Squirt_Lvl1", nb_flowers);
-						cog1_attack_1 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog")
-							.transform.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
-						cog1_attack_2 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
-						cog1_attack_3 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
+						cog1_attack_1 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
+						cog1_attack_2 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
+						cog1_attack_3 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
 						cog1_hp = ((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp;
 						cog1_hp_base = ((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp_base;
 						// Rolls 0 to 9 and hits on 0 to 8, so squirt gags land 9 times in 10, more
 						// often than throw gags.
 						toon_tir = Random.Range(0, 10);
 						if (toon_tir <= 8) {
-							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = (string) ("-" + dmg_squirt);
+							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = "-" + dmg_squirt;
 							cog1_hp -= dmg_squirt;
 							((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp = cog1_hp;
-							Debug.Log((string) (cog1_hp + " Cog HP"));
+							Debug.Log(cog1_hp + " Cog HP");
 							exp_squirt++;
 						}
 						else {
@@ -236,20 +230,17 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					else {
 						nb_fruit_pie--;
 						PlayerPrefs.SetInt("Nb_Throw_Lvl2", nb_fruit_pie);
-						cog1_attack_1 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog")
-							.transform.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
-						cog1_attack_2 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
-						cog1_attack_3 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
+						cog1_attack_1 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
+						cog1_attack_2 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
+						cog1_attack_3 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
 						cog1_hp = ((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp;
 						cog1_hp_base = ((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp_base;
 						toon_tir = Random.Range(0, 4);
 						if (toon_tir <= 2) {
-							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = (string) ("-" + dmg_throw);
+							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = "-" + dmg_throw;
 							cog1_hp -= dmg_throw;
 							((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp = cog1_hp;
-							Debug.Log((string) (cog1_hp + " Cog HP"));
+							Debug.Log(cog1_hp + " Cog HP");
 							exp_throw += 2;
 						}
 						else {
@@ -273,20 +264,17 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					else {
 						nb_squirting_duck--;
 						PlayerPrefs.SetInt("Nb_Squirt_Lvl2", nb_squirting_duck);
-						cog1_attack_1 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog")
-							.transform.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
-						cog1_attack_2 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
-						cog1_attack_3 = ((text_3d_Cog_TTC) ((Component) GameObject.FindWithTag("Active Cog").transform
-							.Find("Cog Description")).GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
+						cog1_attack_1 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack1;
+						cog1_attack_2 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack2;
+						cog1_attack_3 = ((text_3d_Cog_TTC)GameObject.FindWithTag("Active Cog").transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3;
 						cog1_hp = ((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp;
 						cog1_hp_base = ((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp_base;
 						toon_tir = Random.Range(0, 10);
 						if (toon_tir <= 8) {
-							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = (string) ("-" + dmg_squirt);
+							((GUIText) GameObject.Find("Toon Text").GetComponent(typeof(GUIText))).text = "-" + dmg_squirt;
 							cog1_hp -= dmg_squirt;
 							((CogHP) GameObject.FindWithTag("Active Cog").GetComponent(typeof(CogHP))).cog_hp = cog1_hp;
-							Debug.Log((string) (cog1_hp + " Cog HP"));
+							Debug.Log(cog1_hp + " Cog HP");
 							exp_squirt += 2;
 						}
 						else {
@@ -312,20 +300,16 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 		// is yellow, 10 to 20 is orange and below 10 is red. Exactly 75% counts as yellow, exactly
 		// 50% counts as orange, and exactly 25% stays orange.
 		if (!(4 * cog1_hp <= 3 * cog1_hp_base)) {
-			((Renderer) ((Component) GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere"))
-				.GetComponent(typeof(Renderer))).material = mat_cog_green;
+			((Renderer)GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere").GetComponent(typeof(Renderer))).material = mat_cog_green;
 		}
 		else if (!(4 * cog1_hp <= 2 * cog1_hp_base)) {
-			((Renderer) ((Component) GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere"))
-				.GetComponent(typeof(Renderer))).material = mat_cog_yellow;
+			((Renderer)GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere").GetComponent(typeof(Renderer))).material = mat_cog_yellow;
 		}
 		else if (!(4 * cog1_hp < cog1_hp_base)) {
-			((Renderer) ((Component) GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere"))
-				.GetComponent(typeof(Renderer))).material = mat_cog_orange;
+			((Renderer)GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere").GetComponent(typeof(Renderer))).material = mat_cog_orange;
 		}
 		else {
-			((Renderer) ((Component) GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere"))
-				.GetComponent(typeof(Renderer))).material = mat_cog_red;
+			((Renderer)GameObject.FindWithTag("Active Cog").transform.Find("Laff_Sphere").GetComponent(typeof(Renderer))).material = mat_cog_red;
 		}
 		// Both rolls happen on every counterattack. A 1 here, which comes up half the time, is a
 		// dodge and skips the damage, so the attack picked by the second roll is not used.
@@ -337,19 +321,19 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 			((GUIText) GameObject.Find("Cog Text").GetComponent(typeof(GUIText))).text = "MISS";
 		}
 		else if (cog1_attack_nb == 0) {
-			((GUIText) GameObject.Find("Cog Text").GetComponent(typeof(GUIText))).text = (string) ("-" + cog1_attack_1);
+			((GUIText) GameObject.Find("Cog Text").GetComponent(typeof(GUIText))).text = "-" + cog1_attack_1;
 			// Laff is reduced with no lower limit, and the new value is stored under "Current
 			// Laff2" at once, so the stored value follows every hit taken.
 			cur_laff -= cog1_attack_1;
 			PlayerPrefs.SetInt("Current Laff2", cur_laff);
 		}
 		else if (cog1_attack_nb == 1) {
-			((GUIText) GameObject.Find("Cog Text").GetComponent(typeof(GUIText))).text = (string) ("-" + cog1_attack_2);
+			((GUIText) GameObject.Find("Cog Text").GetComponent(typeof(GUIText))).text = "-" + cog1_attack_2;
 			cur_laff -= cog1_attack_2;
 			PlayerPrefs.SetInt("Current Laff2", cur_laff);
 		}
 		else {
-			((GUIText) GameObject.Find("Cog Text").GetComponent(typeof(GUIText))).text = (string) ("-" + cog1_attack_3);
+			((GUIText) GameObject.Find("Cog Text").GetComponent(typeof(GUIText))).text = "-" + cog1_attack_3;
 			cur_laff -= cog1_attack_3;
 			PlayerPrefs.SetInt("Current Laff2", cur_laff);
 		}

@@ -67,12 +67,12 @@ public class Gag_Exp_Fight : MonoBehaviour
 		SquirtXP = PlayerPrefs.GetInt("SquirtXP");
 		// GameObject.Find runs once here, so each named object must be active in the scene at
 		// startup, or the lookup returns null and the GetComponent call throws.
-		Cupcakes = (GUIText)((GameObject)GameObject.Find("Nb_Cupcake_fight")).GetComponent(typeof(GUIText));
-		Fruit_Pie = (GUIText)((GameObject)GameObject.Find("Nb_Fruit_Pie_Slice_fight")).GetComponent(typeof(GUIText));
-		Squirting_Flowers = (GUIText)((GameObject)GameObject.Find("Nb_Squirting_fight")).GetComponent(typeof(GUIText));
-		Squirting_Duck = (GUIText)((GameObject)GameObject.Find("Nb_Squirting_Duck_fight")).GetComponent(typeof(GUIText));
-		LancerExperience = (GUIText)((GameObject)GameObject.Find("Lancer EXP_fight")).GetComponent(typeof(GUIText));
-		EclaboussureExperience = (GUIText)((GameObject)GameObject.Find("Eclaboussure EXP_fight")).GetComponent(typeof(GUIText));
+		Cupcakes = (GUIText)GameObject.Find("Nb_Cupcake_fight").GetComponent(typeof(GUIText));
+		Fruit_Pie = (GUIText)GameObject.Find("Nb_Fruit_Pie_Slice_fight").GetComponent(typeof(GUIText));
+		Squirting_Flowers = (GUIText)GameObject.Find("Nb_Squirting_fight").GetComponent(typeof(GUIText));
+		Squirting_Duck = (GUIText)GameObject.Find("Nb_Squirting_Duck_fight").GetComponent(typeof(GUIText));
+		LancerExperience = (GUIText)GameObject.Find("Lancer EXP_fight").GetComponent(typeof(GUIText));
+		EclaboussureExperience = (GUIText)GameObject.Find("Eclaboussure EXP_fight").GetComponent(typeof(GUIText));
 	}
 
 	public void Update()
@@ -102,7 +102,7 @@ public class Gag_Exp_Fight : MonoBehaviour
 		}
 		else if (ThrowXP < 50)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Fruit_Pie_Slice")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
 			// Every tier from 10 experience upward enables the level-2 pie slice. Nothing in this
 			// script disables it again.
 			Fruit_Pie.enabled = true;
@@ -110,31 +110,31 @@ public class Gag_Exp_Fight : MonoBehaviour
 		}
 		else if (ThrowXP < 400)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Fruit_Pie_Slice")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
 			Fruit_Pie.enabled = true;
 			LancerExperience.text = "  " + PlayerPrefs.GetInt("ThrowXP") + " / 400";
 		}
 		else if (ThrowXP < 1000)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Fruit_Pie_Slice")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
 			Fruit_Pie.enabled = true;
 			LancerExperience.text = " " + PlayerPrefs.GetInt("ThrowXP") + " / 1000";
 		}
 		else if (ThrowXP < 2000)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Fruit_Pie_Slice")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
 			Fruit_Pie.enabled = true;
 			LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") + " / 2000";
 		}
 		else if (ThrowXP < 6000)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Fruit_Pie_Slice")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
 			Fruit_Pie.enabled = true;
 			LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") + " / 6000";
 		}
 		else
 		{
-			((GUITexture)((GameObject)GameObject.Find("Fruit_Pie_Slice")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
 			Fruit_Pie.enabled = true;
 			LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") + " / 10000";
 		}
@@ -147,37 +147,37 @@ public class Gag_Exp_Fight : MonoBehaviour
 		}
 		else if (SquirtXP < 50)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Squirting Duck")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
 			Squirting_Duck.enabled = true;
 			EclaboussureExperience.text = "   " + PlayerPrefs.GetInt("SquirtXP") + " / 50";
 		}
 		else if (SquirtXP < 400)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Squirting Duck")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
 			Squirting_Duck.enabled = true;
 			EclaboussureExperience.text = "  " + PlayerPrefs.GetInt("SquirtXP") + " / 400";
 		}
 		else if (SquirtXP < 1000)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Squirting Duck")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
 			Squirting_Duck.enabled = true;
 			EclaboussureExperience.text = " " + PlayerPrefs.GetInt("SquirtXP") + " / 1000";
 		}
 		else if (SquirtXP < 2000)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Squirting Duck")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
 			Squirting_Duck.enabled = true;
 			EclaboussureExperience.text = PlayerPrefs.GetInt("SquirtXP") + " / 2000";
 		}
 		else if (SquirtXP < 6000)
 		{
-			((GUITexture)((GameObject)GameObject.Find("Squirting Duck")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
 			Squirting_Duck.enabled = true;
 			EclaboussureExperience.text = PlayerPrefs.GetInt("SquirtXP") + " / 6000";
 		}
 		else
 		{
-			((GUITexture)((GameObject)GameObject.Find("Squirting Duck")).GetComponent(typeof(GUITexture))).enabled = true;
+			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
 			Squirting_Duck.enabled = true;
 			EclaboussureExperience.text = PlayerPrefs.GetInt("SquirtXP") + " / 10000";
 		}

@@ -40,10 +40,10 @@ public class dropdown_menu_screensize : UnityEngine.MonoBehaviour
 		colorpick_g.value = PlayerPrefs.GetFloat("Toon_Name_Color_G");
 		colorpick_b.value = PlayerPrefs.GetFloat("Toon_Name_Color_B");
 		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = (Color) new Color32(
-			(byte)255,
-			(byte)255,
-			(byte)255,
-			(byte)255);
+			255,
+			255,
+			255,
+			255);
 		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = new Color(colorpick_r.value, colorpick_g.value, colorpick_b.value);
 	}
 	
@@ -89,43 +89,43 @@ public class dropdown_menu_screensize : UnityEngine.MonoBehaviour
 		PlayerPrefs.SetFloat("Toon_Name_Color_B",colorpick_b.value);
 		PlayerPrefs.SetFloat("Volume general",sound_slider.value);
 		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = (Color) new Color32(
-			(byte)255,
-			(byte)255,
-			(byte)255,
-			(byte)255);
+			255,
+			255,
+			255,
+			255);
 		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = new Color(PlayerPrefs.GetFloat("Toon_Name_Color_R"), PlayerPrefs.GetFloat("Toon_Name_Color_G"), PlayerPrefs.GetFloat("Toon_Name_Color_B"));
 		((Image)GameObject.Find("Toon_Name_Color").GetComponent(typeof(Image))).color = new Color(PlayerPrefs.GetFloat("Toon_Name_Color_R"), PlayerPrefs.GetFloat("Toon_Name_Color_G"), PlayerPrefs.GetFloat("Toon_Name_Color_B"));
 		// Each bar's gradient fixes the other two channels and runs its own from 0 to 255,
 		// previewing the colour that bar would give; slider values 0 to 1 scale to 0 to 255.
 		gradient_red.SetColor("_Color", (Color) new Color32(
-			(byte)0,
+			0,
 			(byte)(colorpick_g.value * 255),
 			(byte)(colorpick_b.value * 255),
-			(byte)255));
+			255));
 		gradient_red.SetColor("_Color2", (Color) new Color32(
-			(byte)255,
+			255,
 			(byte)(colorpick_g.value * 255),
 			(byte)(colorpick_b.value * 255),
-			(byte)255));		gradient_green.SetColor("_Color", (Color) new Color32(
+			255));		gradient_green.SetColor("_Color", (Color) new Color32(
 			(byte)(colorpick_r.value * 255),
-			(byte)0,
+			0,
 			(byte)(colorpick_b.value * 255),
-			(byte)255));
+			255));
 		gradient_green.SetColor("_Color2", (Color) new Color32(
 			(byte)(colorpick_r.value * 255),
-			(byte)255,
+			255,
 			(byte)(colorpick_b.value * 255),
-			(byte)255));
+			255));
 		gradient_blue.SetColor("_Color", (Color) new Color32(
 			(byte)(colorpick_r.value * 255),
 			(byte)(colorpick_g.value * 255),
-			(byte)0,
-			(byte)255));
+			0,
+			255));
 		gradient_blue.SetColor("_Color2", (Color) new Color32(
 			(byte)(colorpick_r.value * 255),
 			(byte)(colorpick_g.value * 255),
-			(byte)255,
-			(byte)255));
+			255,
+			255));
 		// Global volume, 0 to 1, taken from the scrollbar value just saved.
 		AudioListener.volume = PlayerPrefs.GetFloat("Volume general");
 	}
