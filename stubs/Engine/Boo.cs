@@ -1,5 +1,5 @@
 // Stand-in for the Boo runtime (Boo.Lang, Boo.Lang.Runtime): the operators the decompiled scripts
-// call, and the generator bases that Fight_Pick_Gags.7.cs derives from.
+// call, and the generator bases that Fight_Pick_Gags.PickGagsRoutine.cs derives from.
 using System;
 using System.Collections;
 using System.Collections.Generic;

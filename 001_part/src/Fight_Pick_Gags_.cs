@@ -1,5 +1,0 @@
-using UnityEngine;
-
-public partial class Fight_Pick_Gags : MonoBehaviour
-{
-}
