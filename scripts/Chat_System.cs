@@ -55,9 +55,7 @@ public class Chat_System : MonoBehaviour
 		int num = 0;
 		// The string is split on single spaces only, so a long run of text with no spaces counts
 		// as one word.
-		string[] array = x.Split(" "[0]);
-		string[] array2 = array;
-		foreach (string word in array2)
+		foreach (string word in x.Split(' '))
 		{
 			// Any word longer than 21 characters sets red_text to 1. It is reset to 0 on every
 			// change once no such word remains.

@@ -500,10 +500,8 @@ public class Cog_Instantiate_TTC : MonoBehaviour
 				font_size += 0.5f;
 				if (font_size >= 1f)
 				{
-					TextMesh textMesh = (TextMesh)GameObject.Find("DEFCON Caution_Left").GetComponent(typeof(TextMesh));
-					textMesh.fontSize++;
-					TextMesh textMesh2 = (TextMesh)GameObject.Find("DEFCON Caution_Right").GetComponent(typeof(TextMesh));
-					textMesh2.fontSize++;
+					((TextMesh)GameObject.Find("DEFCON Caution_Left").GetComponent(typeof(TextMesh))).fontSize++;
+					((TextMesh)GameObject.Find("DEFCON Caution_Right").GetComponent(typeof(TextMesh))).fontSize++;
 					// The reset keeps the accumulator at 0 on every flip, so a new direction
 					// always starts a clean two-frame step.
 					font_size = 0f;
@@ -516,10 +514,8 @@ public class Cog_Instantiate_TTC : MonoBehaviour
 				font_size -= 0.5f;
 				if (font_size <= -1f)
 				{
-					TextMesh textMesh3 = (TextMesh)GameObject.Find("DEFCON Caution_Left").GetComponent(typeof(TextMesh));
-					textMesh3.fontSize--;
-					TextMesh textMesh4 = (TextMesh)GameObject.Find("DEFCON Caution_Right").GetComponent(typeof(TextMesh));
-					textMesh4.fontSize--;
+					((TextMesh)GameObject.Find("DEFCON Caution_Left").GetComponent(typeof(TextMesh))).fontSize--;
+					((TextMesh)GameObject.Find("DEFCON Caution_Right").GetComponent(typeof(TextMesh))).fontSize--;
 					font_size = 0f;
 				}
 			}

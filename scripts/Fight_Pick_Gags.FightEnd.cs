@@ -77,8 +77,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 		WWWForm form_cc4 = new WWWForm();
 		WWWForm form_cc5 = new WWWForm();
 
-		string pseudo = null;
-		pseudo = PlayerPrefs.GetString("Toon Pseudo");
+		string pseudo = PlayerPrefs.GetString("Toon Pseudo");
 		
 		form_f1.AddField("pseudo", pseudo);
 		form_f2.AddField("pseudo", pseudo);
@@ -388,8 +387,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 	{
 		WWWForm form = new WWWForm();
 		
-		string pseudo = null;
-		pseudo = PlayerPrefs.GetString("Toon Pseudo");
+		string pseudo = PlayerPrefs.GetString("Toon Pseudo");
 		
 		form.AddField("pseudo", pseudo);
 		form.AddField("pptype","throw");

@@ -18,7 +18,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 		// already hold text of the form "n/m". int.Parse throws if the part before the slash is
 		// not an integer. At 400 or more, none of the branches rewrites the text.
 		for (int i = 0; i <= PlayerPrefs.GetInt("ThrowXP") - PlayerPrefs.GetInt("ThrowXP_avantfight"); i++) {
-			string[] resultat_throw = (GameObject.Find("Throw_Resultxp").GetComponent<GUIText>().text).Split('/');
+			string[] resultat_throw = GameObject.Find("Throw_Resultxp").GetComponent<GUIText>().text.Split('/');
 			
 			// The bracket is chosen from the value shown before this step, not the new one.
 			// Starting at 8 with a gain of 4 gives 8/10, 9/10, 10/10, then after the pause 10/50,
@@ -81,7 +81,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 		// This carries the same "n/m" parsing requirement and 10/50/400 brackets as the throw bar,
 		// applied to Squirt_Resultxp.
 		for (int i = 0; i <= PlayerPrefs.GetInt("SquirtXP") - PlayerPrefs.GetInt("SquirtXP_avantfight"); i++) {
-			string[] resultat_squirt = (GameObject.Find("Squirt_Resultxp").GetComponent<GUIText>().text).Split('/');
+			string[] resultat_squirt = GameObject.Find("Squirt_Resultxp").GetComponent<GUIText>().text.Split('/');
 
 			if (int.Parse(resultat_squirt[0]) < 10) GameObject.Find("Squirt_Resultxp").GetComponent<GUIText>().text = PlayerPrefs.GetInt("SquirtXP_avantfight") + i + "/10";
 			else if (int.Parse(resultat_squirt[0]) < 50) GameObject.Find("Squirt_Resultxp").GetComponent<GUIText>().text = PlayerPrefs.GetInt("SquirtXP_avantfight") + i + "/50";
@@ -150,8 +150,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " Cogs in Toontown Central: " + PlayerPrefs.GetInt("Défi1_infight") + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 					yield return new WaitForSeconds(1f);
 					
-					int cogDef1 = PlayerPrefs.GetInt("Défi1_infight");
-					for (int k = cogDef1; k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
+					for (int k = PlayerPrefs.GetInt("Défi1_infight"); k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
 						GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " Cogs in Toontown Central: " + k + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 						yield return new WaitForSeconds(0.2f);
 					}
@@ -161,8 +160,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s in Toontown Central: " + PlayerPrefs.GetInt("Défi1_infight") + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 					yield return new WaitForSeconds(1f);
 					
-					int typecogDef1 = PlayerPrefs.GetInt("Défi1_infight");
-					for (int k = typecogDef1; k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
+					for (int k = PlayerPrefs.GetInt("Défi1_infight"); k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
 						GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s in Toontown Central: " + k + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 						yield return new WaitForSeconds(0.2f);
 					}
@@ -172,8 +170,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s in Toontown Central: " + PlayerPrefs.GetInt("Défi1_infight") + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 					yield return new WaitForSeconds(1f);
 					
-					int typecog2Def1 = PlayerPrefs.GetInt("Défi1_infight");
-					for (int k = typecog2Def1; k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
+					for (int k = PlayerPrefs.GetInt("Défi1_infight"); k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
 						GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s in Toontown Central: " + k + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 						yield return new WaitForSeconds(0.2f);
 					}
@@ -183,8 +180,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " level " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " or more, cogs in Toontown Central: " + PlayerPrefs.GetInt("Défi1_infight") + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 					yield return new WaitForSeconds(1f);
 					
-					int levelcogDef1 = PlayerPrefs.GetInt("Défi1_infight");
-					for (int k = levelcogDef1; k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
+					for (int k = PlayerPrefs.GetInt("Défi1_infight"); k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
 						GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " level " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " or more, cogs in Toontown Central: " + k + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 						yield return new WaitForSeconds(0.2f);
 					}
@@ -194,8 +190,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 					GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s level " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " or more in Toontown Central: " + PlayerPrefs.GetInt("Défi1_infight") + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 					yield return new WaitForSeconds(1f);
 					
-					int typelevelcogDef1 = PlayerPrefs.GetInt("Défi1_infight");
-					for (int k = typelevelcogDef1; k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
+					for (int k = PlayerPrefs.GetInt("Défi1_infight"); k <= PlayerPrefs.GetInt("Progression Défi1"); k++) {
 						GameObject.Find("ToonTask").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1") + " " + PlayerPrefs.GetString("Type Cog Défi1") + "s level " + PlayerPrefs.GetInt("Niveau Cog Défi1") + " or more in Toontown Central: " + k + " of " + PlayerPrefs.GetInt("Objectif Défi1") + " defeated";
 						yield return new WaitForSeconds(0.2f);
 					}

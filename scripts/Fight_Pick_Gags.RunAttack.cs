@@ -15,11 +15,10 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 			name == "Arrow3_3") && Input.GetMouseButtonDown (0)) {
 
 			//Cog_Attack
-			string arrowc4 = name;
 			// Maps the clicked arrow to a target slot. With two enemies only the middle arrows of
 			// the four-arrow row are used, so Arrow4_2 and Arrow4_3 map to slots 1 and 2.
 			// Otherwise the arrow's index is the slot.
-			switch (arrowc4) {
+			switch (name) {
 			case "Arrow4_2":
 				if (PlayerPrefs.GetInt ("Cog_InFight") == 2)
 					PlayerPrefs.SetInt ("Toon attack cog nb", 1);

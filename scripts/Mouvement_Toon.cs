@@ -250,7 +250,7 @@ public class Mouvement_Toon : MonoBehaviour
         }
 
         // This stays 0 outside the joining branch, and the destroy branch below relies on that.
-        int cogCount = default(int);
+        int cogCount = 0;
         // At most four Cogs can join a fight, and only while the gate is 0.
         if (col.gameObject.tag == "Cog" && PlayerPrefs.GetInt("Cog_InFight") < 4 && chance_ofcoginc == 0)
         {
@@ -462,12 +462,12 @@ public class Mouvement_Toon : MonoBehaviour
             elevatorStep = 75 * Time.deltaTime;
             // The target is 110 units in world x before the parent of current_bldg, at that
             // parent's z position.
-            transform.position = Vector3.MoveTowards(transform.position, new Vector3(current_bldg.transform.parent.transform.position.x - 110, transform.position.y, current_bldg.transform.parent.transform.position.z), elevatorStep);
-            if (transform.position == new Vector3(current_bldg.transform.parent.transform.position.x - 110, transform.position.y, current_bldg.transform.parent.transform.position.z))
+            transform.position = Vector3.MoveTowards(transform.position, new Vector3(current_bldg.transform.parent.position.x - 110, transform.position.y, current_bldg.transform.parent.position.z), elevatorStep);
+            if (transform.position == new Vector3(current_bldg.transform.parent.position.x - 110, transform.position.y, current_bldg.transform.parent.position.z))
             {
                 GetComponent<Animation>().Stop("Run");
                 GetComponent<Animation>().Play("Idle");
-                transform.rotation = Quaternion.Euler(0, current_bldg.transform.parent.transform.eulerAngles.y, 0f);
+                transform.rotation = Quaternion.Euler(0, current_bldg.transform.parent.eulerAngles.y, 0f);
                 GameObject.Find("Toon Description").transform.rotation = Quaternion.Euler(180, transform.eulerAngles.y - 90, 180f);
             }
         }

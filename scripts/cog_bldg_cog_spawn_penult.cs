@@ -98,13 +98,10 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 				// cog_go is always set before the shared hp and level lines use it.
 				cog_type = UnityEngine.Random.Range(1, 5);
 				{
-					// The kind is copied into a local so the checks below test the drawn value and
-					// not the field.
-					int i = cog_type;
 					// The serial number is kind times 100 plus level: Flunky at level 1 is 1 * 100
 					// + 1 = 101. The same rule holds in every branch, for example kind 10 at level
 					// 3 is 1003.
-					if (i == 1)
+					if (cog_type == 1)
 					{
 						// Each robot starts at this spawner's position and rotation. The
 						// floor-based placement after the loop moves it.
@@ -123,7 +120,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					// Kind 2 uses the Bottom_Feeder prefab. Each later kind reuses one of the four
 					// prefabs, cycling Flunky, Bottom_Feeder, Short_Change, Cold_Caller, so the
 					// model depends on the kind's position in that cycle.
-					if (i == 2)
+					if (cog_type == 2)
 					{
 						cog_go = Instantiate(Bottom_Feeder, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -137,7 +134,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					}
 					// Kind 3 is the Cashbot base. Its third attack is the highest of the level 1
 					// kinds.
-					if (i == 3)
+					if (cog_type == 3)
 					{
 						cog_go = Instantiate(Short_Change, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -151,7 +148,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					}
 					// Kind 4, Cold Caller, has a first attack of 2, where the other level 1 kinds
 					// have 1.
-					if (i == 4)
+					if (cog_type == 4)
 					{
 						cog_go = Instantiate(Cold_Caller, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -173,12 +170,9 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 				// The kind is 1 to 8: the four base kinds plus four more that reuse their prefabs.
 				cog_type = UnityEngine.Random.Range(1, 9);
 				{
-					// A separate local is used per level, but it plays the same role as i in the
-					// level 1 branch.
-					int j = cog_type;
 					// Level 2 versions of the base kinds carry their own damage values. These are
 					// not derived from the level 1 values.
-					if (j == 1)
+					if (cog_type == 1)
 					{
 						cog_go = Instantiate(Flunky, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -191,7 +185,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 4;
 					}
 					// Serial 202 follows kind * 100 + level, as in the other branches.
-					if (j == 2)
+					if (cog_type == 2)
 					{
 						cog_go = Instantiate(Bottom_Feeder, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -204,7 +198,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 4;
 					}
 					// Short Change at level 2 has attacks 1, 3 and 5.
-					if (j == 3)
+					if (cog_type == 3)
 					{
 						cog_go = Instantiate(Short_Change, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -217,7 +211,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 5;
 					}
 					// Cold Caller at level 2 has attacks 2, 3 and 4.
-					if (j == 4)
+					if (cog_type == 4)
 					{
 						cog_go = Instantiate(Cold_Caller, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -231,7 +225,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					}
 					// Kind 5 uses the Flunky prefab under another name. Only the text and stats
 					// tell it apart from kind 1.
-					if (j == 5)
+					if (cog_type == 5)
 					{
 						cog_go = Instantiate(Flunky, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -245,7 +239,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					}
 					// Kind 6 uses the Bottom_Feeder prefab. Its third attack of 6 is the highest
 					// at level 2.
-					if (j == 6)
+					if (cog_type == 6)
 					{
 						cog_go = Instantiate(Bottom_Feeder, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -258,7 +252,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;
 					}
 					// Kind 7 uses the Short_Change prefab.
-					if (j == 7)
+					if (cog_type == 7)
 					{
 						cog_go = Instantiate(Short_Change, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -271,7 +265,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 5;
 					}
 					// Kind 8 uses the Cold_Caller prefab.
-					if (j == 8)
+					if (cog_type == 8)
 					{
 						cog_go = Instantiate(Cold_Caller, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -293,11 +287,9 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 				// The kind is 1 to 12. Kinds 9 to 12 exist only at level 3.
 				cog_type = UnityEngine.Random.Range(1, 13);
 				{
-					// The same role as i and j in the other branches.
-					int x = cog_type;
 					// At level 3 the same base kinds get their highest damage values. For example,
 					// Flunky goes from 1, 2, 3 at level 1 to 2, 4, 6 here.
-					if (x == 1)
+					if (cog_type == 1)
 					{
 						cog_go = Instantiate(Flunky, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -310,7 +302,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;
 					}
 					// Bottom Feeder at level 3 has attacks 2, 4 and 6.
-					if (x == 2)
+					if (cog_type == 2)
 					{
 						cog_go = Instantiate(Bottom_Feeder, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -323,7 +315,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;
 					}
 					// Short Change at level 3 has attacks 1, 3 and 7.
-					if (x == 3)
+					if (cog_type == 3)
 					{
 						cog_go = Instantiate(Short_Change, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -336,7 +328,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 7;
 					}
 					// Cold Caller at level 3 has attacks 1, 4 and 6.
-					if (x == 4)
+					if (cog_type == 4)
 					{
 						cog_go = Instantiate(Cold_Caller, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -349,7 +341,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;
 					}
 					// Pencil Pusher at level 3 has attacks 3, 5 and 6.
-					if (x == 5)
+					if (cog_type == 5)
 					{
 						cog_go = Instantiate(Flunky, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -362,7 +354,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;
 					}
 					// Bloodsucker's third attack of 8 is the highest value in this spawner.
-					if (x == 6)
+					if (cog_type == 6)
 					{
 						cog_go = Instantiate(Bottom_Feeder, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -376,7 +368,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					}
 					// The display text and the cog_family field here use the same family string,
 					// so the two stay in step for this kind.
-					if (x == 7)
+					if (cog_type == 7)
 					{
 						cog_go = Instantiate(Short_Change, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -389,7 +381,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;
 					}
 					// Telemarketer at level 3 has attacks 1, 5 and 6.
-					if (x == 8)
+					if (cog_type == 8)
 					{
 						cog_go = Instantiate(Cold_Caller, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -403,7 +395,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 					}
 					// Kind 9 uses the Flunky prefab and appears only at level 3. Its serial is 9 *
 					// 100 + 3 = 903.
-					if (x == 9)
+					if (cog_type == 9)
 					{
 						cog_go = Instantiate(Flunky, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -416,7 +408,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 4;
 					}
 					// Kind 10 gives a four-digit serial, 10 * 100 + 3 = 1003.
-					if (x == 10)
+					if (cog_type == 10)
 					{
 						cog_go = Instantiate(Bottom_Feeder, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -429,7 +421,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 5;
 					}
 					// Kind 11 uses the Short_Change prefab. Its serial is 1103.
-					if (x == 11)
+					if (cog_type == 11)
 					{
 						cog_go = Instantiate(Short_Change, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);
@@ -442,7 +434,7 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 						((text_3d_Cog_TTC)cog_go.transform.Find("Cog Description").GetComponent(typeof(text_3d_Cog_TTC))).dmg_attack3 = 6;
 					}
 					// Kind 12 uses the Cold_Caller prefab. Its serial is 1203.
-					if (x == 12)
+					if (cog_type == 12)
 					{
 						cog_go = Instantiate(Cold_Caller, transform.position, transform.rotation) as GameObject;
 						cog_array.Add(cog_go);

@@ -163,8 +163,7 @@ public class defitoon_generator_TTC : UnityEngine.MonoBehaviour
 			{
 				// A stored value of exactly 1 marks a challenge as done. A missing key reads as 0
 				// and keeps the entry, as does any other value.
-				int @int = UnityEngine.PlayerPrefs.GetInt(defis_arrays[num].ToString());
-				if (@int == 1)
+				if (UnityEngine.PlayerPrefs.GetInt(defis_arrays[num].ToString()) == 1)
 				{
 					defis_arrays.RemoveAt(num);
 				}

@@ -39,7 +39,7 @@ public class dropdown_menu_screensize : UnityEngine.MonoBehaviour
 		colorpick_r.value = PlayerPrefs.GetFloat("Toon_Name_Color_R");
 		colorpick_g.value = PlayerPrefs.GetFloat("Toon_Name_Color_G");
 		colorpick_b.value = PlayerPrefs.GetFloat("Toon_Name_Color_B");
-		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = (Color) new Color32(
+		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = new Color32(
 			255,
 			255,
 			255,
@@ -50,9 +50,7 @@ public class dropdown_menu_screensize : UnityEngine.MonoBehaviour
 	public virtual void  Update()
 	{
 		// Index 0 matches no case, so it leaves the resolution unchanged.
-		int value = Drop_menu.value;
-
-		switch (value) {
+		switch (Drop_menu.value) {
 			case 1:
 				// Runs every frame while an entry other than 0 is picked, always fullscreen.
 				Screen.SetResolution(1280, 720, true);
@@ -88,7 +86,7 @@ public class dropdown_menu_screensize : UnityEngine.MonoBehaviour
 		PlayerPrefs.SetFloat("Toon_Name_Color_G",colorpick_g.value);
 		PlayerPrefs.SetFloat("Toon_Name_Color_B",colorpick_b.value);
 		PlayerPrefs.SetFloat("Volume general",sound_slider.value);
-		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = (Color) new Color32(
+		((TextMesh)GameObject.Find("Toon Description").GetComponent(typeof(TextMesh))).GetComponent<Renderer>().material.color = new Color32(
 			255,
 			255,
 			255,
@@ -97,31 +95,31 @@ public class dropdown_menu_screensize : UnityEngine.MonoBehaviour
 		((Image)GameObject.Find("Toon_Name_Color").GetComponent(typeof(Image))).color = new Color(PlayerPrefs.GetFloat("Toon_Name_Color_R"), PlayerPrefs.GetFloat("Toon_Name_Color_G"), PlayerPrefs.GetFloat("Toon_Name_Color_B"));
 		// Each bar's gradient fixes the other two channels and runs its own from 0 to 255,
 		// previewing the colour that bar would give; slider values 0 to 1 scale to 0 to 255.
-		gradient_red.SetColor("_Color", (Color) new Color32(
+		gradient_red.SetColor("_Color", new Color32(
 			0,
 			(byte)(colorpick_g.value * 255),
 			(byte)(colorpick_b.value * 255),
 			255));
-		gradient_red.SetColor("_Color2", (Color) new Color32(
+		gradient_red.SetColor("_Color2", new Color32(
 			255,
 			(byte)(colorpick_g.value * 255),
 			(byte)(colorpick_b.value * 255),
-			255));		gradient_green.SetColor("_Color", (Color) new Color32(
+			255));		gradient_green.SetColor("_Color", new Color32(
 			(byte)(colorpick_r.value * 255),
 			0,
 			(byte)(colorpick_b.value * 255),
 			255));
-		gradient_green.SetColor("_Color2", (Color) new Color32(
+		gradient_green.SetColor("_Color2", new Color32(
 			(byte)(colorpick_r.value * 255),
 			255,
 			(byte)(colorpick_b.value * 255),
 			255));
-		gradient_blue.SetColor("_Color", (Color) new Color32(
+		gradient_blue.SetColor("_Color", new Color32(
 			(byte)(colorpick_r.value * 255),
 			(byte)(colorpick_g.value * 255),
 			0,
 			255));
-		gradient_blue.SetColor("_Color2", (Color) new Color32(
+		gradient_blue.SetColor("_Color2", new Color32(
 			(byte)(colorpick_r.value * 255),
 			(byte)(colorpick_g.value * 255),
 			255,

@@ -26,15 +26,13 @@ public class house_elevator : MonoBehaviour
     /// </summary>
     void OnCollisionStay(Collision col)
     {
-        string col_tag = col.gameObject.tag;
-        if (col_tag == "House_Elevator")
+        if (col.gameObject.tag == "House_Elevator")
             elevator_go = 1;
     }
 
     void OnCollisionExit(Collision col)
     {
-        string col_tag = col.gameObject.tag;
-        if (col_tag == "House_Elevator")
+        if (col.gameObject.tag == "House_Elevator")
             elevator_go = 0;
     }
 

@@ -45,10 +45,9 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
 
     public void OnMouseDown()
     {
-        bool yes = true;
         // Advance only when this object is the bubble, it is visible, and the quest type is 6. Any
         // other click closes the chat.
-        if (name == "chat box PNJ" && (ChatBoxPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled == yes && UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6)
+        if (name == "chat box PNJ" && (ChatBoxPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled && UnityEngine.PlayerPrefs.GetInt("Type Défi1") == 6)
         {
             ++dialogue_nb;
             // Once progression meets the objective, jump straight to the thanks sequence. For
