@@ -52,7 +52,7 @@ public class Chat_System : MonoBehaviour
 			text = x.Substring(0, 63);
 			input.text = text;
 		}
-		int num = 0;
+		int long_word = 0;
 		// The string is split on single spaces only, so a long run of text with no spaces counts
 		// as one word.
 		foreach (string word in x.Split(' '))
@@ -61,10 +61,10 @@ public class Chat_System : MonoBehaviour
 			// change once no such word remains.
 			if (word.Length > 21)
 			{
-				num = 1;
+				long_word = 1;
 			}
 		}
-		if (num == 1)
+		if (long_word == 1)
 		{
 			red_text = 1;
 		}

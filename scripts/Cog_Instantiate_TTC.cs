@@ -23,7 +23,7 @@ public class Cog_Instantiate_TTC : MonoBehaviour
 	/// Sub-step accumulator for the font pulse. It moves by 0.5 each frame and applies one whole
 	/// font point when it reaches +1 or -1, then resets to 0.
 	/// </summary>
-	private float font_size;
+	private float font_step;
 
 	/// <summary>
 	/// Arrow swing direction: 0 moves DEFCON Arrow_Left toward +z and 1 moves it toward -z. It
@@ -497,26 +497,26 @@ public class Cog_Instantiate_TTC : MonoBehaviour
 				// The step is per frame, not scaled by time: one font point every two frames. A
 				// full 48 to 66 sweep is 18 points, or 36 frames, so the pulse speed follows the
 				// frame rate.
-				font_size += 0.5f;
-				if (font_size >= 1f)
+				font_step += 0.5f;
+				if (font_step >= 1f)
 				{
 					((TextMesh)GameObject.Find("DEFCON Caution_Left").GetComponent(typeof(TextMesh))).fontSize++;
 					((TextMesh)GameObject.Find("DEFCON Caution_Right").GetComponent(typeof(TextMesh))).fontSize++;
 					// The reset keeps the accumulator at 0 on every flip, so a new direction
 					// always starts a clean two-frame step.
-					font_size = 0f;
+					font_step = 0f;
 				}
 			}
 			else if (((TextMesh)GameObject.Find("DEFCON Caution_Left").GetComponent(typeof(TextMesh))).fontSize >= 48 && defcon_state == 1)
 			{
 				// Mirror of the growing branch: one point down every two frames until the size
 				// reaches 48, where state 0 resumes growth.
-				font_size -= 0.5f;
-				if (font_size <= -1f)
+				font_step -= 0.5f;
+				if (font_step <= -1f)
 				{
 					((TextMesh)GameObject.Find("DEFCON Caution_Left").GetComponent(typeof(TextMesh))).fontSize--;
 					((TextMesh)GameObject.Find("DEFCON Caution_Right").GetComponent(typeof(TextMesh))).fontSize--;
-					font_size = 0f;
+					font_step = 0f;
 				}
 			}
 			// Arrow_Left's z swings in the 1731..1734 band. Between the bounds the last direction

@@ -17,7 +17,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
         /// The owner is passed to every enumerator this creates.
         /// </summary>
         internal Fight_Pick_Gags owner;
-        public PickGagsRoutine(Fight_Pick_Gags self_) => owner = self_;
+        public PickGagsRoutine(Fight_Pick_Gags owner) => this.owner = owner;
         /// <summary>
         /// Each call builds a new enumerator, so every run starts from the beginning and keeps its
         /// own state rather than sharing it with other runs.
@@ -43,7 +43,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
             internal int fifthIndex;
             internal int fifthCount;
             internal Fight_Pick_Gags owner;
-            public PickGagsEnumerator(Fight_Pick_Gags self_) => owner = self_;
+            public PickGagsEnumerator(Fight_Pick_Gags owner) => this.owner = owner;
         }
     }
 }

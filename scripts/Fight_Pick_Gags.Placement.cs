@@ -14,9 +14,9 @@ public partial class Fight_Pick_Gags : MonoBehaviour
         // null when nothing matches.
         if(PlayerPrefs.GetInt("Cog_InFight") >= 1)
         {
-            int cog = PlayerPrefs.GetInt("Cog_InFight");
+            int cog_count = PlayerPrefs.GetInt("Cog_InFight");
 
-            if(cog == 1)
+            if(cog_count == 1)
             {
                 // On the street, the enemies are placed only once Mouvement_Toon reports
                 // fight_position_set == 1. Since this runs every frame, they then follow the
@@ -107,7 +107,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
 
             // A count of 2 is placed only on the street, in the building and in the mine. In any
             // other setting, the enemies keep their positions.
-            if(cog == 2)
+            if(cog_count == 2)
             {
                 if(PlayerPrefs.GetInt("Is_In_Bldg") == 0 && GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().fight_position_set == 1)
                 {
@@ -238,7 +238,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
             }
 
             // For three enemies, only the street and the flagged mine cases move anything.
-            if(cog == 3)
+            if(cog_count == 3)
             {
                 if(PlayerPrefs.GetInt("Is_In_Bldg") == 0 && GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().fight_position_set == 1)
                 {
@@ -292,7 +292,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
             }
 
             // For four enemies, only the street and the flagged mine cases move anything.
-            if(cog == 4)
+            if(cog_count == 4)
             {
                 if(PlayerPrefs.GetInt("Is_In_Bldg") == 0 && GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().fight_position_set == 1)
                 {

@@ -170,27 +170,27 @@ public class First_login_pseudo : MonoBehaviour
 	/// Posts the chosen name to the server and then fetches the same address again with a GET,
 	/// logging the reply. Network failures are only visible through that log.
 	/// </summary>
-	public System.Collections.IEnumerator form(string x)
+	public System.Collections.IEnumerator form(string pseudo)
 	{
 		var form = new WWWForm();
-		form.AddField("Pseudo", x);
+		form.AddField("Pseudo", pseudo);
 		var www = new WWW("http://www.pseudo-server.example/php_files/Toontown/Create_Pseudo.php", form);
 		// The GET waits until the POST has finished, so the logged reply comes after the name was
 		// sent.
 		yield return www;
-		var newCounter = new WWW("http://www.pseudo-server.example/php_files/Toontown/Create_Pseudo.php");
-		yield return newCounter;
-		Debug.Log(newCounter.text);
+		var pseudos = new WWW("http://www.pseudo-server.example/php_files/Toontown/Create_Pseudo.php");
+		yield return pseudos;
+		Debug.Log(pseudos.text);
 	}
 
 	/// <summary>
 	/// The coroutine is only started here. The scene load that follows may destroy this object
 	/// before the request finishes.
 	/// </summary>
-	public void GetInput(string x)
+	public void GetInput(string pseudo)
 	{
-		StartCoroutine(form(x));
-		PlayerPrefs.SetString("Toon Pseudo", x);
+		StartCoroutine(form(pseudo));
+		PlayerPrefs.SetString("Toon Pseudo", pseudo);
 		// The name and the registered flag are saved locally right away, whatever the server
 		// replies.
 		PlayerPrefs.SetInt("Already register4", 1);

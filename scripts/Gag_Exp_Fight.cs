@@ -51,11 +51,11 @@ public class Gag_Exp_Fight : MonoBehaviour
 
 	private GUIText Cupcakes;
 
-	private GUIText Fruit_Pie;
+	private GUIText Fruit_Pie_Slice_nb;
 
 	private GUIText Squirting_Flowers;
 
-	private GUIText Squirting_Duck;
+	private GUIText Squirting_Duck_nb;
 
 	private GameObject Fruit_Pie_Slice;
 
@@ -68,9 +68,9 @@ public class Gag_Exp_Fight : MonoBehaviour
 		// GameObject.Find runs once here, so each named object must be active in the scene at
 		// startup, or the lookup returns null and the GetComponent call throws.
 		Cupcakes = (GUIText)GameObject.Find("Nb_Cupcake_fight").GetComponent(typeof(GUIText));
-		Fruit_Pie = (GUIText)GameObject.Find("Nb_Fruit_Pie_Slice_fight").GetComponent(typeof(GUIText));
+		Fruit_Pie_Slice_nb = (GUIText)GameObject.Find("Nb_Fruit_Pie_Slice_fight").GetComponent(typeof(GUIText));
 		Squirting_Flowers = (GUIText)GameObject.Find("Nb_Squirting_fight").GetComponent(typeof(GUIText));
-		Squirting_Duck = (GUIText)GameObject.Find("Nb_Squirting_Duck_fight").GetComponent(typeof(GUIText));
+		Squirting_Duck_nb = (GUIText)GameObject.Find("Nb_Squirting_Duck_fight").GetComponent(typeof(GUIText));
 		LancerExperience = (GUIText)GameObject.Find("Lancer EXP_fight").GetComponent(typeof(GUIText));
 		EclaboussureExperience = (GUIText)GameObject.Find("Eclaboussure EXP_fight").GetComponent(typeof(GUIText));
 	}
@@ -85,9 +85,9 @@ public class Gag_Exp_Fight : MonoBehaviour
 		// Item counts refresh every frame, before the combat check, so they stay current outside
 		// combat too.
 		Cupcakes.text = PlayerPrefs.GetInt("Nb_Throw_Lvl1").ToString();
-		Fruit_Pie.text = PlayerPrefs.GetInt("Nb_Throw_Lvl2").ToString();
+		Fruit_Pie_Slice_nb.text = PlayerPrefs.GetInt("Nb_Throw_Lvl2").ToString();
 		Squirting_Flowers.text = PlayerPrefs.GetInt("Nb_Squirt_Lvl1").ToString();
-		Squirting_Duck.text = PlayerPrefs.GetInt("Nb_Squirt_Lvl2").ToString();
+		Squirting_Duck_nb.text = PlayerPrefs.GetInt("Nb_Squirt_Lvl2").ToString();
 		// Outside combat, only the counts are shown and nothing is unlocked.
 		if (PlayerPrefs.GetInt("Combat") != 1)
 		{
@@ -105,37 +105,37 @@ public class Gag_Exp_Fight : MonoBehaviour
 			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
 			// Every tier from 10 experience upward enables the level-2 pie slice. Nothing in this
 			// script disables it again.
-			Fruit_Pie.enabled = true;
+			Fruit_Pie_Slice_nb.enabled = true;
 			LancerExperience.text = "   " + PlayerPrefs.GetInt("ThrowXP") + " / 50";
 		}
 		else if (ThrowXP < 400)
 		{
 			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
-			Fruit_Pie.enabled = true;
+			Fruit_Pie_Slice_nb.enabled = true;
 			LancerExperience.text = "  " + PlayerPrefs.GetInt("ThrowXP") + " / 400";
 		}
 		else if (ThrowXP < 1000)
 		{
 			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
-			Fruit_Pie.enabled = true;
+			Fruit_Pie_Slice_nb.enabled = true;
 			LancerExperience.text = " " + PlayerPrefs.GetInt("ThrowXP") + " / 1000";
 		}
 		else if (ThrowXP < 2000)
 		{
 			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
-			Fruit_Pie.enabled = true;
+			Fruit_Pie_Slice_nb.enabled = true;
 			LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") + " / 2000";
 		}
 		else if (ThrowXP < 6000)
 		{
 			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
-			Fruit_Pie.enabled = true;
+			Fruit_Pie_Slice_nb.enabled = true;
 			LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") + " / 6000";
 		}
 		else
 		{
 			((GUITexture)GameObject.Find("Fruit_Pie_Slice").GetComponent(typeof(GUITexture))).enabled = true;
-			Fruit_Pie.enabled = true;
+			Fruit_Pie_Slice_nb.enabled = true;
 			LancerExperience.text = PlayerPrefs.GetInt("ThrowXP") + " / 10000";
 		}
 		// Squirt uses the same tier ladder as Throw. At 10 snapshot experience or more, the
@@ -148,37 +148,37 @@ public class Gag_Exp_Fight : MonoBehaviour
 		else if (SquirtXP < 50)
 		{
 			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
-			Squirting_Duck.enabled = true;
+			Squirting_Duck_nb.enabled = true;
 			EclaboussureExperience.text = "   " + PlayerPrefs.GetInt("SquirtXP") + " / 50";
 		}
 		else if (SquirtXP < 400)
 		{
 			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
-			Squirting_Duck.enabled = true;
+			Squirting_Duck_nb.enabled = true;
 			EclaboussureExperience.text = "  " + PlayerPrefs.GetInt("SquirtXP") + " / 400";
 		}
 		else if (SquirtXP < 1000)
 		{
 			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
-			Squirting_Duck.enabled = true;
+			Squirting_Duck_nb.enabled = true;
 			EclaboussureExperience.text = " " + PlayerPrefs.GetInt("SquirtXP") + " / 1000";
 		}
 		else if (SquirtXP < 2000)
 		{
 			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
-			Squirting_Duck.enabled = true;
+			Squirting_Duck_nb.enabled = true;
 			EclaboussureExperience.text = PlayerPrefs.GetInt("SquirtXP") + " / 2000";
 		}
 		else if (SquirtXP < 6000)
 		{
 			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
-			Squirting_Duck.enabled = true;
+			Squirting_Duck_nb.enabled = true;
 			EclaboussureExperience.text = PlayerPrefs.GetInt("SquirtXP") + " / 6000";
 		}
 		else
 		{
 			((GUITexture)GameObject.Find("Squirting Duck").GetComponent(typeof(GUITexture))).enabled = true;
-			Squirting_Duck.enabled = true;
+			Squirting_Duck_nb.enabled = true;
 			EclaboussureExperience.text = PlayerPrefs.GetInt("SquirtXP") + " / 10000";
 		}
 	}

@@ -15,7 +15,7 @@ public class choose_defi : MonoBehaviour
 	public static int Serial3;
 	[System.NonSerialized]
 	public static int Serial4;
-	private GameObject officier_numero;
+	private GameObject officier;
 
 	/// <summary>
 	/// The officer is chosen from the saved "Officier" value; 1, 2 and 3 map to their officers, and
@@ -23,13 +23,13 @@ public class choose_defi : MonoBehaviour
 	/// </summary>
 	public virtual void  Start (){
 		if(PlayerPrefs.GetInt("Officier") == 1)
-			officier_numero = GameObject.Find("Toon_HQ_Officer_1");
+			officier = GameObject.Find("Toon_HQ_Officer_1");
 		else if(PlayerPrefs.GetInt("Officier") == 2)
-			officier_numero = GameObject.Find("Toon_HQ_Officer_2");
+			officier = GameObject.Find("Toon_HQ_Officer_2");
 		else if(PlayerPrefs.GetInt("Officier") == 3)
-			officier_numero = GameObject.Find("Toon_HQ_Officer_3");
+			officier = GameObject.Find("Toon_HQ_Officer_3");
 		else
-			officier_numero = GameObject.Find("Toon_HQ_Officer_4");
+			officier = GameObject.Find("Toon_HQ_Officer_4");
 	}
 	
 	public virtual void  OnMouseDown (){
@@ -58,12 +58,12 @@ public class choose_defi : MonoBehaviour
 			// These values are read from the offer generator on the officer found in Start, so
 			// Start must run before the first click and that officer must carry a
 			// defitoon_generator_TTC.
-			PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi1_type);
-			PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi1);
-			PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi1);
-			PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi1_nombre);
-			PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi1_recompense_type);
-			PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi1_recompense);
+			PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi1_type);
+			PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi1);
+			PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi1);
+			PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi1_nombre);
+			PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi1_recompense_type);
+			PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi1_recompense);
 			
 			// GameObject.Find only finds active objects, so this works only while the challenge
 			// screen is open; it is hidden before the movement flag is set back to 1.
@@ -82,40 +82,40 @@ public class choose_defi : MonoBehaviour
 				{
 					// The generator's random index for offer 1 selects the task identifier out of
 					// its task array; the comparisons below match that identifier as a string.
-					Debug.Log(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random]);
+					Debug.Log(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random]);
 					
 					
 				
 					// object.Equals compares by value here, so the array element has to be a
 					// string equal to the literal, not merely contain it.
-					if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_plus1pnj_1"))
+					if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_plus1pnj_1"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Terry Toir");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_plus1pnj_2"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_plus1pnj_2"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Basile Toune");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_plus2pnj"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_plus2pnj"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Pie Rate");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_t1"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_t1"))
 					{
 						// The three Coach Zucchini tasks differ only in the starting phase
 						// written: 1, 10 or 100.
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_t6"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_t6"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",10);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_t10"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi1_random], "ttc_task_t10"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",100);
@@ -128,12 +128,12 @@ public class choose_defi : MonoBehaviour
 		else if(name == "Choisir2")
 		{
 		PlayerPrefs.SetInt("Progression Défi1",0);
-		PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi2_type);
-		PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi2);
-		PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi2);
-		PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi2_nombre);
-		PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi2_recompense_type);
-		PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi2_recompense);
+		PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi2_type);
+		PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi2);
+		PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi2);
+		PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi2_nombre);
+		PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi2_recompense_type);
+		PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi2_recompense);
 		
 		GameObject.Find("Défitoon Screen").SetActive(false);
 		PlayerPrefs.SetInt("peut bouger",1);
@@ -148,33 +148,33 @@ public class choose_defi : MonoBehaviour
 			// offer 2.
 			if(PlayerPrefs.GetInt("Type Défi1") == 6)
 				{
-					Debug.Log(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random]);
-					if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_plus1pnj_1"))
+					Debug.Log(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random]);
+					if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_plus1pnj_1"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Terry Toir");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_plus1pnj_2"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_plus1pnj_2"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Basile Toune");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_plus2pnj"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_plus2pnj"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Pie Rate");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_t1"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_t1"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_t6"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_t6"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",10);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_t10"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi2_random], "ttc_task_t10"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",100);
@@ -188,12 +188,12 @@ public class choose_defi : MonoBehaviour
 		else if(name == "Choisir3")
 		{
 		PlayerPrefs.SetInt("Progression Défi1",0);
-		PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi3_type);
-		PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi3);
-		PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi3);
-		PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi3_nombre);
-		PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi3_recompense_type);
-		PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi3_recompense);
+		PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi3_type);
+		PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi3);
+		PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi3);
+		PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi3_nombre);
+		PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi3_recompense_type);
+		PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi3_recompense);
 		
 		GameObject.Find("Défitoon Screen").SetActive(false);
 		PlayerPrefs.SetInt("peut bouger",1);
@@ -207,35 +207,35 @@ public class choose_defi : MonoBehaviour
 			// Same character lookup, keyed on the random index for offer 3.
 			if(PlayerPrefs.GetInt("Type Défi1") == 6)
 				{
-					Debug.Log(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random]);
+					Debug.Log(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random]);
 				
 				
-					if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_plus1pnj_1"))
+					if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_plus1pnj_1"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Terry Toir");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_plus1pnj_2"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_plus1pnj_2"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Basile Toune");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_plus2pnj"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_plus2pnj"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Pie Rate");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_t1"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_t1"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_t6"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_t6"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",10);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_t10"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi3_random], "ttc_task_t10"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",100);
@@ -249,12 +249,12 @@ public class choose_defi : MonoBehaviour
 		{
 		PlayerPrefs.SetInt("Progression Défi1",0);
 		// Offer 4 fields are copied into the same "Défi1" keys as the other three offers.
-		PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi4_type);
-		PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi4);
-		PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi4);
-		PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi4_nombre);
-		PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi4_recompense_type);
-		PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defi4_recompense);
+		PlayerPrefs.SetInt("Type Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi4_type);
+		PlayerPrefs.SetString("Type Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type_str_defi4);
+		PlayerPrefs.SetInt("Niveau Cog Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).cog_type2_defi4);
+		PlayerPrefs.SetInt("Objectif Défi1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi4_nombre);
+		PlayerPrefs.SetInt("Type Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi4_recompense_type);
+		PlayerPrefs.SetInt("Récompense1",((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defi4_recompense);
 		
 		GameObject.Find("Défitoon Screen").SetActive(false);
 		
@@ -269,33 +269,33 @@ public class choose_defi : MonoBehaviour
 			// Same character lookup, keyed on the random index for offer 4.
 			if(PlayerPrefs.GetInt("Type Défi1") == 6)
 				{
-					Debug.Log(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random]);
-					if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_plus1pnj_1"))
+					Debug.Log(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random]);
+					if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_plus1pnj_1"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Terry Toir");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_plus1pnj_2"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_plus1pnj_2"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Basile Toune");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_plus2pnj"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_plus2pnj"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Pie Rate");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_t1"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_t1"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",1);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_t6"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_t6"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",10);
 					}
-					else if(object.Equals(((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier_numero.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_t10"))
+					else if(object.Equals(((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).defis_arrays[((defitoon_generator_TTC)officier.GetComponent(typeof(defitoon_generator_TTC))).gener_defi4_random], "ttc_task_t10"))
 					{
 						PlayerPrefs.SetString("Défi1_PNJ_tosee","Coach Zucchini");
 						PlayerPrefs.SetInt("Phase PNJ Défi1",100);

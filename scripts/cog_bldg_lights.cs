@@ -18,7 +18,7 @@ public class cog_bldg_lights : MonoBehaviour
 	int random;
 	int defcon_state = 0;
 
-	float font_size = 0;
+	float font_step = 0;
 	int defcon_state_arrow = 0;
 
 
@@ -112,21 +112,21 @@ public class cog_bldg_lights : MonoBehaviour
 		if (GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize <= 72 && defcon_state == 0) {
 			// The 0.4 accumulator steps the integer font size once every 3 frames (0.4, 0.8, 1.2),
 			// so the speed depends on frame rate.
-			font_size+=0.4f;
-			if(font_size >= 1){
+			font_step+=0.4f;
+			if(font_step >= 1){
 				// Only the left text is measured; the right one follows the same steps and stays
 				// in sync only if both start at the same size.
 				GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize+=1;
 				GameObject.Find ("DEFCON Caution_Right").GetComponent<TextMesh> ().fontSize+=1;
-				font_size = 0;
+				font_step = 0;
 			}
 						
 		} else if (GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize >= 48 && defcon_state == 1){
-			font_size-=0.4f;
-			if(font_size <= -1){
+			font_step-=0.4f;
+			if(font_step <= -1){
 				GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize-=1;
 				GameObject.Find ("DEFCON Caution_Right").GetComponent<TextMesh> ().fontSize-=1;
-				font_size = 0;
+				font_step = 0;
 			}
 		}
 

@@ -6,7 +6,7 @@ public class cog_bldg_minesweeper : MonoBehaviour
 {
 	int random;
 	int defcon_state = 0;
-	float font_size =0;
+	float font_step =0;
 	int defcon_state_arrow = 0;
 
 	// Update is called once per frame
@@ -22,19 +22,19 @@ public class cog_bldg_minesweeper : MonoBehaviour
 			defcon_state = 0;
 		
 		if (GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize <= 72 && defcon_state == 0) {
-			font_size+=0.4f;
-			if(font_size >= 1){
+			font_step+=0.4f;
+			if(font_step >= 1){
 				GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize+=1;
 				GameObject.Find ("DEFCON Caution_Right").GetComponent<TextMesh> ().fontSize+=1;
-				font_size = 0;
+				font_step = 0;
 			}
 			
 		} else if (GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize >= 48 && defcon_state == 1){
-			font_size-=0.4f;
-			if(font_size <= -1){
+			font_step-=0.4f;
+			if(font_step <= -1){
 				GameObject.Find ("DEFCON Caution_Left").GetComponent<TextMesh> ().fontSize-=1;
 				GameObject.Find ("DEFCON Caution_Right").GetComponent<TextMesh> ().fontSize-=1;
-				font_size = 0;
+				font_step = 0;
 			}
 		}
 		

@@ -158,18 +158,18 @@ public class defitoon_generator_TTC : UnityEngine.MonoBehaviour
 			// Filters out completed challenges. The index only advances when nothing is removed,
 			// because RemoveAt shifts the next entry into the current position. Advancing after a
 			// removal would skip that entry and leave it unchecked.
-			int num = 0;
-			while (num < defis_arrays.length)
+			int index = 0;
+			while (index < defis_arrays.length)
 			{
 				// A stored value of exactly 1 marks a challenge as done. A missing key reads as 0
 				// and keeps the entry, as does any other value.
-				if (UnityEngine.PlayerPrefs.GetInt(defis_arrays[num].ToString()) == 1)
+				if (UnityEngine.PlayerPrefs.GetInt(defis_arrays[index].ToString()) == 1)
 				{
-					defis_arrays.RemoveAt(num);
+					defis_arrays.RemoveAt(index);
 				}
 				else
 				{
-					num++;
+					index++;
 				}
 			}
 			// Integer Random.Range excludes its upper bound. With ten or more entries left, each

@@ -10,7 +10,7 @@ using UnityScript.Lang;
 [System.Serializable]
 public class exit : UnityEngine.MonoBehaviour
 {
-	private GameObject tb;
+	private GameObject pages;
 
 	private GUITexture texture;
 	
@@ -35,14 +35,14 @@ public class exit : UnityEngine.MonoBehaviour
 	public virtual void  Start()
 	{
 		// Find returns null if "Pages" is inactive or absent at Start.
-		tb = GameObject.Find("Pages");
+		pages = GameObject.Find("Pages");
 		// Throws if "Toon Book" is not found, since GetComponent is called on the result directly.
 		texture = (GUITexture)GameObject.Find("Toon Book").GetComponent(typeof(GUITexture));
 	}
 	
 	public virtual void  OnMouseDown()
 	{
-		tb.SetActive(false);
+		pages.SetActive(false);
 		texture.enabled = true;
 		gameObject.SetActive(false);
 		// A stat view left open goes back to the gallery and the general camera, as the gag page

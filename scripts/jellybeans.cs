@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class jellybeans : MonoBehaviour
 {
-	private score setf;
+	private score toon_score;
 
 	/// <summary>
 	/// Copies the static score.Jellybeans value into PlayerPrefs; the component fetched here is not
@@ -10,7 +10,7 @@ public class jellybeans : MonoBehaviour
 	/// </summary>
 	public void Hi()
 	{
-		setf = GameObject.Find("Toon_Prototype_1").GetComponent(typeof(score)) as score;
+		toon_score = GameObject.Find("Toon_Prototype_1").GetComponent(typeof(score)) as score;
 		PlayerPrefs.SetInt("Jellybeans", score.Jellybeans);
 	}
 }

@@ -22,16 +22,16 @@ public class toon_book_defis : MonoBehaviour
 		{
 			// Challenge types 1 to 5 pick a wording; any other value, including the default 0 for
 			// a missing key, leaves the title text unchanged.
-			var defis1 = PlayerPrefs.GetInt("Type Défi1");
-			if(defis1 == 1)
+			var type_defi1 = PlayerPrefs.GetInt("Type Défi1");
+			if(type_defi1 == 1)
 			GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1")+ " Cogs" + "\n" + "In Toontown Central" + "\n" + PlayerPrefs.GetInt("Progression Défi1") + " of " + PlayerPrefs.GetInt ("Objectif Défi1") + " defeated";
-			if(defis1 == 2)
+			if(type_defi1 == 2)
 			GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1")+ " " + PlayerPrefs.GetString ("Type Cog Défi1") + "s" + "\n" + "In Toontown Central" + "\n" + PlayerPrefs.GetInt("Progression Défi1") + " of " + PlayerPrefs.GetInt ("Objectif Défi1") + " defeated";
-			if(defis1 == 3)
+			if(type_defi1 == 3)
 			GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1")+ " " + PlayerPrefs.GetString ("Type Cog Défi1") + "s" + "\n" + "In Toontown Central" + "\n" + PlayerPrefs.GetInt("Progression Défi1") + " of " + PlayerPrefs.GetInt ("Objectif Défi1") + " defeated";
-			if(defis1 == 4)
+			if(type_defi1 == 4)
 			GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1")+ " Cogs" + "\n" + "level " + PlayerPrefs.GetInt ("Niveau Cog Défi1") + " or more" + "\n" + "In Toontown Central" + "\n" + PlayerPrefs.GetInt("Progression Défi1") + " of " + PlayerPrefs.GetInt ("Objectif Défi1")+ " defeated";
-            if(defis1 == 5)
+            if(type_defi1 == 5)
 			GameObject.Find("Intitulé Défi 1").GetComponent<GUIText>().text = "Defeat " + PlayerPrefs.GetInt("Objectif Défi1")+ " " + PlayerPrefs.GetString ("Type Cog Défi1") + "s" + "\n" + "level " + PlayerPrefs.GetInt ("Niveau Cog Défi1") + " or more" + "\n" + "In Toontown Central" + "\n" + PlayerPrefs.GetInt("Progression Défi1") + " of " + PlayerPrefs.GetInt ("Objectif Défi1")+ " defeated";
 		}
 		else
@@ -73,10 +73,10 @@ public class toon_book_defis : MonoBehaviour
 
 		//Affiche les récompenses du défi
 
-		var recompense1 = PlayerPrefs.GetInt("Type Récompense1");
+		var type_recompense1 = PlayerPrefs.GetInt("Type Récompense1");
 		// Both branches write the same text, so the value of "Récompense1" changes only the number
 		// shown, never the wording.
-		if(recompense1 == 1)
+		if(type_recompense1 == 1)
 			if(PlayerPrefs.GetInt("Récompense1") == 1)
 			{
                 GameObject.Find("Récompense Défi 1").GetComponent<GUIText>().text =  "Reward :" + "\n" + "+" + PlayerPrefs.GetInt("Récompense1") + " Laff Point Boost";
@@ -87,7 +87,7 @@ public class toon_book_defis : MonoBehaviour
 			}
 		// Type 2 shows the reward value as a token number; other types leave the reward text
 		// unchanged.
-		if(recompense1 == 2)
+		if(type_recompense1 == 2)
         {
             GameObject.Find("Récompense Défi 1").GetComponent<GUIText>().text = "Reward :" + "\n" + "Toontown Central Token Number " + PlayerPrefs.GetInt("Récompense1");
         }

@@ -56,28 +56,28 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
                 dialogue_nb = 7;
             // Save before reading back, so the branch below runs on the persisted step.
             UnityEngine.PlayerPrefs.SetInt("dialogue_nb", dialogue_nb);
-            int n = UnityEngine.PlayerPrefs.GetInt("dialogue_nb");
-            if (n == 1)
+            int step = UnityEngine.PlayerPrefs.GetInt("dialogue_nb");
+            if (step == 1)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "because a cog went\nin my building earlier";
             }
-            else if (n == 2)
+            else if (step == 2)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "and stole my trophy\n" + "that had a cupcake shape";
             }
-            else if (n == 3)
+            else if (step == 3)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "can you help me\n" + "taking it back to me?";
             }
-            else if (n == 4)
+            else if (step == 4)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "That was a lawbot\nif i do remember well";
             }
-            else if (n == 5)
+            else if (step == 5)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "Give it back to me\nwhen you find it!";
             }
-            else if (n == 6)
+            else if (step == 6)
             {
                 (ChatBoxPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled = false;
                 (TextPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled = false;
@@ -98,7 +98,7 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Progression", 0);
                 UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Objectif", 1);
             }
-            else if (n == 7)
+            else if (step == 7)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "Wow?! That's my trophy!\n" + "You found it!";
                 // Pulling progression and objective apart (-1 against 0) keeps later clicks from
@@ -106,15 +106,15 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Progression", -1);
                 UnityEngine.PlayerPrefs.SetInt("PNJ Défi1 Objectif", 0);
             }
-            else if (n == 8)
+            else if (step == 8)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "Toontastic! Thanks you so\nmuch for your precious help";
             }
-            else if (n == 9)
+            else if (step == 9)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "I have something for you\nas a reward...";
             }
-            else if (n == 10)
+            else if (step == 10)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "3 laffs points boost\n" + "for your great help!";
                 // Raise maximum laff by 3 and refill current laff to the new maximum, in the laff
@@ -124,15 +124,15 @@ public class toon_collision_pnj_chat : UnityEngine.MonoBehaviour
                 UnityEngine.PlayerPrefs.SetInt("Maximum Laff2", boost);
                 UnityEngine.PlayerPrefs.SetInt("Current Laff2", boost);
             }
-            else if (n == 11)
+            else if (step == 11)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "Thx " + UnityEngine.PlayerPrefs.GetString("Toon Pseudo") + " and \n" + "may force stay with you";
             }
-            else if (n == 12)
+            else if (step == 12)
             {
                 (TextPNJ.GetComponent(typeof(UnityEngine.TextMesh)) as UnityEngine.TextMesh).text = "to defend Toontown\n" + "from cogs threat.";
             }
-            else if (n == 13)
+            else if (step == 13)
             {
                 (ChatBoxPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled = false;
                 (TextPNJ.GetComponent(typeof(UnityEngine.Renderer)) as UnityEngine.Renderer).enabled = false;
