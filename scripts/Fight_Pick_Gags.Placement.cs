@@ -73,8 +73,8 @@ public partial class Fight_Pick_Gags : MonoBehaviour
                         // in this mode is being placed.
                         GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().chance_ofcoginc = 0;
 
-                        // The enemy's z is read from the character before line 64 moves the
-                        // character, so the enemy lines up with where the character stood when the
+                        // The enemy's z is read from the character before the character is moved
+                        // below, so the enemy lines up with where the character stood when the
                         // fight began. Swapping the two steps would place it at the fixed z of
                         // 1665.8 instead.
                         GameObject.FindWithTag("Active Cog").transform.position = new Vector3(-310, 168, GameObject.Find("Toon_Prototype_1").transform.position.z);
@@ -175,7 +175,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
                     {
                         GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().chance_ofcoginc = 0;
 
-                        // The enemy's z is taken from the character before line 147 moves it, as
+                        // The enemy's z is taken from the character before it is moved below, as
                         // in the single-enemy case. The +25 and -25 offsets give the two enemies a
                         // 50-unit gap centred on the character's old z.
                         GameObject.FindWithTag("Active Cog").transform.position = new Vector3(-310, 168, GameObject.Find("Toon_Prototype_1").transform.position.z + 25);
@@ -274,7 +274,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
                     {
                         GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().chance_ofcoginc = 0;
 
-                        // The character's z is read here, before line 233 moves it. The three
+                        // The character's z is read here, before it is moved below. The three
                         // enemies sit at +50, 0 and -50 from that z.
                         GameObject.FindWithTag("Active Cog").transform.position = new Vector3(-310, 168, GameObject.Find("Toon_Prototype_1").transform.position.z + 50);
                         SetEulerY(GameObject.FindWithTag("Active Cog").transform, -10);
@@ -332,7 +332,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
                     {
                         GameObject.Find("Toon_Prototype_1").GetComponent<Mouvement_Toon>().chance_ofcoginc = 0;
 
-                        // The character's z is read before line 286 moves it. The four enemies sit
+                        // The character's z is read before it is moved below. The four enemies sit
                         // 50 apart, at +75, +25, -25 and -75, and their yaws fan from -15 to 15.
                         GameObject.FindWithTag("Active Cog").transform.position = new Vector3(-310, 168, GameObject.Find("Toon_Prototype_1").transform.position.z + 75);
                         SetEulerY(GameObject.FindWithTag("Active Cog").transform, -15);
