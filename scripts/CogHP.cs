@@ -34,8 +34,4 @@ public class CogHP : UnityEngine.MonoBehaviour
             cog_level = transform.Find("Cog Description").GetComponent<text_3d_Cog_TTC>().cog_level;
         }
     }
-
-    public virtual void Main()
-    {
-    }
 }

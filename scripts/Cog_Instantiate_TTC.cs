@@ -79,10 +79,6 @@ public class Cog_Instantiate_TTC : MonoBehaviour
 
 	public GameObject Mysterious_Flunky;
 
-	public Cog_Instantiate_TTC()
-	{
-	}
-
 	/// <summary>
 	/// Coroutine Start. Update already runs during the half-second wait, so until Spawn sets it,
 	/// minuteur holds its serialized value.
@@ -558,9 +554,5 @@ public class Cog_Instantiate_TTC : MonoBehaviour
 				GameObject.Find("DEFCON Arrow_Right").transform.position = position4;
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

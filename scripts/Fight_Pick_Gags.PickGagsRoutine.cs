@@ -7,9 +7,6 @@ using UnityEngine.UI;
 
 public partial class Fight_Pick_Gags : MonoBehaviour
 {
-    public virtual void Main()
-    {
-    }
     [Serializable]
     internal sealed partial class PickGagsRoutine : GenericGenerator<WaitForSeconds>
     {
@@ -23,7 +20,7 @@ public partial class Fight_Pick_Gags : MonoBehaviour
         /// own state rather than sharing it with other runs.
         /// </summary>
         public override IEnumerator<WaitForSeconds> GetEnumerator() => new PickGagsEnumerator(owner);
-    [Serializable]
+        [Serializable]
         internal sealed partial class PickGagsEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>

@@ -343,10 +343,4 @@ public partial class Fight_Pick_Gags : MonoBehaviour {
 		yield return new WaitForSeconds(3f);
 		PlayerPrefs.SetInt("Combat", 1);
 	}
-
-	public Fight_Pick_Gags() {
-	}
-
-	static Fight_Pick_Gags() {
-	}
 }

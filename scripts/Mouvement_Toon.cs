@@ -487,16 +487,4 @@ public class Mouvement_Toon : MonoBehaviour
             }
         }
     }
-
-    public virtual void Main()
-    {
-    }
-
-    public Mouvement_Toon()
-    {
-    }
-
-    static Mouvement_Toon()
-    {
-    }
 }

@@ -41,10 +41,6 @@ public class cog_bldg_cog_spawn_penult : MonoBehaviour
 
 	public int cog_serial_number;
 
-	public cog_bldg_cog_spawn_penult()
-	{
-	}
-
 	/// <summary>
 	/// Unity runs Start as a coroutine because it returns IEnumerator, so Spawn happens half a
 	/// second after the object becomes active, not on the first frame.

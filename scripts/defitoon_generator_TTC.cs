@@ -1396,8 +1396,4 @@ public class defitoon_generator_TTC : UnityEngine.MonoBehaviour
 		public void Update()
 		{
 		}
-
-		public void Main()
-		{
-		}
 }
